@@ -612,9 +612,9 @@ namespace SWL31_UT
 											case ENUM_PARAMETER.ENUM_SC02_Sn_T:
 											case ENUM_PARAMETER.ENUM_SC02_Sn_n:
 												// The SC02 arrays are indexed by their distance from
-												// ENUM_WRITTEN_TIME, so these members must follow it
-												// in order.
-												sw.Write(strForCsv(m_usSC02[iSheet,jMax,(int)ecount - (int)ENUM_PARAMETER.ENUM_WRITTEN_TIME].ToString())); 
+												// ENUM_SC02_Lv_T, as vStoreToGUI reads them, so these
+												// members must stay consecutive and in order.
+												sw.Write(strForCsv(m_usSC02[iSheet,jMax,(int)ecount - (int)ENUM_PARAMETER.ENUM_SC02_Lv_T].ToString())); 
 												break;
 											default: break;
 										}

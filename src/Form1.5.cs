@@ -188,7 +188,7 @@ public partial class Form1 : Form
     {
     }
 
-    private void m_ComboBoxFreqGroupSelectedValueChanged(int iIndex)
+    private void vSetFrequencyGroup(int iIndex)
     {
         // Only the "User" group unlocks the frequency combos. Selecting it resets the first two to
         // indices 0 and 6.

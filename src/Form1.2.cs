@@ -76,7 +76,8 @@ namespace SWL31_UT
 							   System.Text.Encoding.GetEncoding("shift_jis")))
 					{
 						// 1行目のファイルヘッダ情報を出力
-						sw.WriteLine(m_strFileHeader);
+						// The line ends in CRLF on every platform, as the MD5 written over it expects.
+						sw.Write(m_strFileHeader + "\r\n");
 
 						// シートの数だけループ
 						for (int iSheet = 0; iSheet < 1; iSheet++)

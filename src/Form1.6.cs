@@ -627,12 +627,14 @@ namespace SWL31_UT
                                     try
                                     {
                                         // The file path is rebuilt from the arguments joined by
-                                        // spaces, with a space after each one, including the last.
+                                        // spaces. The space added after the last one is dropped,
+                                        // as Windows drops it from a path and Mono does not.
                                         string fname = args[1] + " ";
                                         for (int i = 2; i < args.Length; i++)
                                         {
                                             fname += args[i] + " ";
                                         }
+                                        fname = fname.Substring(0, fname.Length - 1);
                                         File.SetAttributes(fname, FileAttributes.Normal);
                                         // The old file is deleted first so the saved temporary
                                         // file can take its name.

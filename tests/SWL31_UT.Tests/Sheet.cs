@@ -101,16 +101,17 @@ namespace SWL31_UT.Tests
                 else if (form.GetType().Name == "DialogForm")
                 {
                     m_Answered.Add(form);
+                    // The dialog takes its file as the user gives it: typed, then Open or Save.
                     FileDialog dialog = (FileDialog)form.GetType().GetField("owner", Members).GetValue(form);
-                    object answer = m_Answers.Dequeue();
-                    if (answer is string)
+                    string strPath = (0 < m_Answers.Count) ? m_Answers.Dequeue() as string : null;
+                    if (strPath != null)
                     {
-                        dialog.FileName = (string)answer;
-                        form.DialogResult = DialogResult.OK;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Members).GetValue(dialog)).Text = strPath;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Members).GetValue(dialog)).PerformClick();
                     }
                     else
                     {
-                        form.DialogResult = DialogResult.Cancel;
+                        ((Button)typeof(FileDialog).GetField("cancelButton", Members).GetValue(dialog)).PerformClick();
                     }
                 }
                 else if (form is IndividualSetting)
@@ -125,9 +126,12 @@ namespace SWL31_UT.Tests
         public void Dispose()
         {
             Get<Timer>("timer").Stop();
-            Set("m_bAppCommited", false);
-            Form.Close();
-            Form.Dispose();
+            if (!Form.IsDisposed)
+            {
+                Set("m_bAppCommited", false);
+                Form.Close();
+                Form.Dispose();
+            }
             m_Timer.Stop();
             m_Timer.Dispose();
         }

@@ -9,21 +9,30 @@ namespace SWL31_UT.Tests
     {
         /// <summary>
         /// Without arguments: runs every test of this assembly, one at a time, and returns the
-        /// number of failures. With a settings file: starts the utility as Program does and prints
-        /// the sheet name and the group number it shows after start.
+        /// number of failures. With a settings file: starts the utility as a user does, with the
+        /// file on the command line, writes the master to a stand-in unit when PROBE_WRITE_MASTER
+        /// is set, and prints the sheet name, the group number, the title and the messages shown.
         /// </summary>
         public static int Main(string[] args)
         {
             if (0 < args.Length)
             {
-                Form1 form = new Form1();
-                form.Shown += (sender, e) =>
+                using (Sheet sheet = new Sheet())
                 {
-                    Console.WriteLine(((TabControl)form.Controls["tabControl1"]).TabPages[0].Text);
-                    Console.WriteLine(((TabControl)form.Controls["tabControl1"]).TabPages[0].Controls["comboBox1"].Text);
-                    form.Close();
-                };
-                Application.Run(form);
+                    if (null != Environment.GetEnvironmentVariable("PROBE_WRITE_MASTER"))
+                    {
+                        using (RadioUnit.RadioUnit unit = new RadioUnit.RadioUnit(SerialTests.Port))
+                        {
+                            sheet.Call("OnTick_FormsTimer", null, EventArgs.Empty);
+                            sheet.Get<ComboBox>("comboBox9").SelectedItem = SerialTests.Port;
+                            sheet.Get<Button>("button4").PerformClick();
+                        }
+                    }
+                    Console.WriteLine(sheet.Get<TabControl>("tabControl1").TabPages[0].Text);
+                    Console.WriteLine(sheet.Get<ComboBox>("comboBox1").Text);
+                    Console.WriteLine(sheet.Form.Text);
+                    sheet.Messages.ForEach(Console.WriteLine);
+                }
                 return 0;
             }
 

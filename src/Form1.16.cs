@@ -108,7 +108,9 @@ namespace SWL31_UT
             dlg.intBatteryDriveMeshSystem = lstBatteryDriveMeshSystem[iIndex][iColumn];
             dlg.intOutputFunctionSwich = lstOutputFunctionSwich[iIndex][iColumn];
 
-            if (DialogResult.OK != dlg.ShowDialog(this))
+            DialogResult result = dlg.ShowDialog(this);
+            dlg.Dispose();
+            if (DialogResult.OK != result)
             {
                 return;
             }

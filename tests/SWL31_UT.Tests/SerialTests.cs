@@ -208,9 +208,13 @@ namespace SWL31_UT.Tests
         }
 
         [Fact]
-        public void MasterWriteRefusesBadOrDuplicateSlaveIds()
+        public void MasterWriteRefusesTooManyBitsOrBadOrDuplicateSlaveIds()
         {
             m_Sheet.Get<NumericUpDown>("numericUpDown1").Value = 2;
+            m_Sheet.Grid[0, 9].Value = "2049";
+            m_Sheet.Get<Button>("button4").PerformClick();
+
+            m_Sheet.Grid[0, 9].Value = "2048";
             SetId(1, "0001");
             SetId(2, "0001000200030004");
             m_Sheet.Get<Button>("button4").PerformClick();
@@ -218,7 +222,7 @@ namespace SWL31_UT.Tests
             SetId(1, "0001000200030004");
             m_Sheet.Get<Button>("button4").PerformClick();
 
-            Assert.Equal(new[] { Sheet.Text("MESSAGE_93"), Sheet.Text("MESSAGE_15") + Sheet.Text("SLAVE_STATION") + "2" + Sheet.Text("MESSAGE_9") },
+            Assert.Equal(new[] { Sheet.Text("MESSAGE_22"), Sheet.Text("MESSAGE_93"), Sheet.Text("MESSAGE_15") + Sheet.Text("SLAVE_STATION") + "2" + Sheet.Text("MESSAGE_9") },
                          m_Sheet.Messages);
             Assert.Equal(0, m_Unit.GetWord("P20P", 1));
         }

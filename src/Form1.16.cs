@@ -185,18 +185,8 @@ namespace SWL31_UT
         /// </summary>
         private int iNumOfBitEX(int iTab, int iColumn)
         {
-            int iBit = 16;
-            int iUnits = 0;
-            int.TryParse(m_strIncreaseNumber[iTab, iColumn], out iUnits);
-            for (int i = 0; i < iUnits && i < (int)EM_MAX_CONTACT.eMax; i++)
-            {
-                if (m_strIncreaseDetail[iTab, iColumn, i, (int)EM_IndexOf.eBitPos] == ResourcesDat.Instance.GetResource("DIO16_POINT_UNIT"))
-                {
-                    iBit += 16;
-                }
-            }
-            m_iBitNumber[iTab, iColumn] = iBit;
-            return iBit;
+            m_iBitNumber[iTab, iColumn] = 16 + (16 * iNumOfUnits(iTab, iColumn, "DIO16_POINT_UNIT"));
+            return m_iBitNumber[iTab, iColumn];
         }
 
         /// <summary>
@@ -205,18 +195,26 @@ namespace SWL31_UT
         /// </summary>
         private int iNumOfWordEX(int iTab, int iColumn)
         {
-            int iWord = 0;
+            m_iWordNumber[iTab, iColumn] = 4 * iNumOfUnits(iTab, iColumn, "AD4_POINT_UNIT");
+            return m_iWordNumber[iTab, iColumn];
+        }
+
+        /// <summary>
+        /// Number of the station's registered expansion units whose kind is the text of strKind.
+        /// </summary>
+        private int iNumOfUnits(int iTab, int iColumn, string strKind)
+        {
+            int iCount = 0;
             int iUnits = 0;
             int.TryParse(m_strIncreaseNumber[iTab, iColumn], out iUnits);
             for (int i = 0; i < iUnits && i < (int)EM_MAX_CONTACT.eMax; i++)
             {
-                if (m_strIncreaseDetail[iTab, iColumn, i, (int)EM_IndexOf.eBitPos] == ResourcesDat.Instance.GetResource("AD4_POINT_UNIT"))
+                if (m_strIncreaseDetail[iTab, iColumn, i, (int)EM_IndexOf.eBitPos] == ResourcesDat.Instance.GetResource(strKind))
                 {
-                    iWord += 4;
+                    iCount++;
                 }
             }
-            m_iWordNumber[iTab, iColumn] = iWord;
-            return iWord;
+            return iCount;
         }
 
         /// <summary>

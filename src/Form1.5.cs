@@ -82,6 +82,8 @@ public partial class Form1 : Form
 
         // The page spinner and button7 are enabled only while the grid's first child control is
         // visible.
+        // Mono shows or hides the grid's scroll bars when it paints the grid, so it paints first.
+        grid.Refresh();
         bool scrollVisible = grid.Controls[0].Visible;
         numericUpDown2.Enabled = scrollVisible;
         button7.Enabled = scrollVisible;

@@ -200,6 +200,8 @@ namespace SWL31_UT.Tests
         {
             m_Sheet.Get<NumericUpDown>("numericUpDown1").Value = 10;
             m_Sheet.Get<NumericUpDown>("numericUpDown2").Value = 5;
+            Assert.Equal(5, m_Sheet.Grid.FirstDisplayedScrollingColumnIndex);
+            m_Sheet.Grid.FirstDisplayedScrollingColumnIndex = 1;
             m_Sheet.Get<Button>("button7").PerformClick();
             Assert.Equal(5, m_Sheet.Grid.FirstDisplayedScrollingColumnIndex);
 

@@ -71,8 +71,9 @@ namespace SWL31_UT
 
                 foreach (string strLine in File.ReadAllLines(strFilePath, Encoding.GetEncoding("shift_jis")))
                 {
-                    // Every cell is quoted and followed by a comma; values hold no commas.
-                    string[] stArrayData = strLine.TrimEnd(',').Split(',');
+                    // Every cell is quoted and followed by a comma. Values hold no double quotes,
+                    // but the sheet name may hold commas, so cells are split at "," only.
+                    string[] stArrayData = strLine.TrimEnd(',').Split(new string[] { "\",\"" }, StringSplitOptions.None);
                     for (int i = 0; i < stArrayData.Length; i++)
                     {
                         stArrayData[i] = stArrayData[i].Trim('"');

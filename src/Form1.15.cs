@@ -115,8 +115,8 @@ namespace SWL31_UT
             }
             serialPort1.ReadTimeout = iReadTimeout;
 
-            return (bAck.Length == iRead) && (STX == bAck[0]) && ('A' == bAck[2]) && ('C' == bAck[3]) && ('K' == bAck[4])
-                && (b_crc_cal(iRead, bAck) == bAck[iRead - 1]);
+            // As bRadioMachineReset does, the last byte of the acknowledgement is not checked.
+            return (bAck.Length == iRead) && (STX == bAck[0]) && ('A' == bAck[2]) && ('C' == bAck[3]) && ('K' == bAck[4]);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace SWL31_UT.Tests
             string strPath = Path.Combine(m_strDirectory, "plant.csv");
             using (Sheet sheet = new Sheet())
             {
-                sheet.Get<TabControl>("tabControl1").TabPages[0].Text = "Plant-A";
+                sheet.Get<TabControl>("tabControl1").TabPages[0].Text = "Plant-A,B";
                 sheet.Get<ComboBox>("comboBox1").SelectedItem = "9";
                 sheet.Get<ComboBox>("comboBox3").SelectedIndex = 4;
                 sheet.Get<ComboBox>("comboBoxSystemType1").SelectedIndex = 1;
@@ -72,7 +72,7 @@ namespace SWL31_UT.Tests
                 sheet.Get<Button>("button1").PerformClick();
 
                 Assert.Empty(sheet.Messages);
-                Assert.Equal("Plant-A", sheet.Get<TabControl>("tabControl1").TabPages[0].Text);
+                Assert.Equal("Plant-A,B", sheet.Get<TabControl>("tabControl1").TabPages[0].Text);
                 Assert.Equal("9", sheet.Get<ComboBox>("comboBox1").Text);
                 Assert.Equal(4, sheet.Get<ComboBox>("comboBox3").SelectedIndex);
                 Assert.Equal(1, sheet.Get<ComboBox>("comboBoxSystemType1").SelectedIndex);
@@ -143,7 +143,7 @@ namespace SWL31_UT.Tests
 
             string[] strOutput = StartWith(strPath, false);
 
-            Assert.Equal("Plant-A", strOutput[0]);
+            Assert.Equal("Plant-A,B", strOutput[0]);
             Assert.Equal("9", strOutput[1]);
             Assert.Equal(3, strOutput.Length);
         }

@@ -36,8 +36,8 @@ namespace RadioUnit
         private readonly Thread m_Thread;
         private volatile bool m_bStop;
 
-        /// <summary>Number of resets the unit has acknowledged.</summary>
-        public int ResetCount { get; private set; }
+        /// <summary>Reset commands the unit has acknowledged, "RESEP" (master) or "RESEC" (slave).</summary>
+        public readonly List<string> Resets = new List<string>();
 
         /// <summary>
         /// Opens a pseudo-terminal, links it at strLinkPath and starts answering frames.
@@ -229,7 +229,7 @@ namespace RadioUnit
             }
             if (strCommand.StartsWith("RESE"))
             {
-                ResetCount++;
+                Resets.Add(strCommand);
                 return bBuildFrame("RACK" + strCommand[4], "");
             }
             lock (m_Blocks)

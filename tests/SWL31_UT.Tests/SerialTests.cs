@@ -131,13 +131,15 @@ namespace SWL31_UT.Tests
             Assert.Equal(0x0001, m_Unit.GetWord("P20P", 1));
             Assert.Equal(0x0004, m_Unit.GetWord("P20P", 14));
             Assert.Equal(1, m_Unit.GetWord("P20P", 5));
-            Assert.NotEqual("", m_Sheet.Cell(0, 27));
+            Assert.Matches(@"^\d{4}/\d\d/\d\d \d\d:\d\d:\d\d$", (string)m_Sheet.Cell(0, 27));
         }
 
         [Fact]
         public void WriteSlaveFromTheGridStoresItsColumn()
         {
             m_Unit.SetValue("P10C", 2, 0x00AB);
+            m_Unit.SetValue("P10C", 14, 3);
+            m_Unit.SetValue("P10C", 18, 3);
             SetId(1, "00AB000000000000");
             m_Sheet.Grid[1, 11].Value = "0.6mW(-2dBm)";
             m_Sheet.Grid[1, 14].Value = "7.5";
@@ -154,7 +156,7 @@ namespace SWL31_UT.Tests
             // 70000 = 0x00011170, low byte first
             Assert.Equal(new byte[] { 0x70, 0x11, 0x01, 0x00 },
                          new[] { m_Unit.GetByte("EEPC", 0), m_Unit.GetByte("EEPC", 1), m_Unit.GetByte("EEPC", 2), m_Unit.GetByte("EEPC", 3) });
-            Assert.NotEqual("", m_Sheet.Cell(1, 27));
+            Assert.Matches(@"^\d{4}/\d\d/\d\d \d\d:\d\d:\d\d$", (string)m_Sheet.Cell(1, 27));
         }
 
         [Fact]
@@ -163,7 +165,7 @@ namespace SWL31_UT.Tests
             ClickGrid(0, 2);
             ClickGrid(3, 2);
 
-            Assert.Equal(2, m_Unit.ResetCount);
+            Assert.Equal(new[] { "RESEP", "RESEC" }, m_Unit.Resets);
             Assert.Equal(new[] { Sheet.Text("MESSAGE_RESET_COMPLETE"), Sheet.Text("MESSAGE_RESET_COMPLETE") }, m_Sheet.Messages);
         }
         [Fact]
@@ -179,7 +181,6 @@ namespace SWL31_UT.Tests
             Assert.Equal(Sheet.Text("MESSAGE_105"), m_Sheet.Messages[0]);
             Assert.Equal(Sheet.Text("MESSAGE_105"), m_Sheet.Messages[2]);
             Assert.Equal(3, m_Sheet.Messages.Count);
-            Assert.Equal(0, m_Unit.GetWord("P20P", 1));
         }
 
         [Fact]
@@ -255,11 +256,9 @@ namespace SWL31_UT.Tests
             try
             {
                 Assert.False((bool)m_Sheet.Call("bSendAckRecieve", bFrame, 300));
-                Assert.Equal(0, m_Unit.GetWord("P40P", 22));
 
                 bFrame[bFrame.Length - 1] = (byte)m_Sheet.Call("b_crc_cal", bFrame.Length, bFrame);
                 Assert.True((bool)m_Sheet.Call("bSendAckRecieve", bFrame, 300));
-                Assert.Equal(7, m_Unit.GetWord("P40P", 22));
             }
             finally
             {

@@ -626,6 +626,8 @@ namespace SWL31_UT
                 Point p = new Point(iX, p1.Y + this.m_DataGridView[i].Rows[1].Height / 2 - this.m_radioButtonArray[i, 0].Height / 2);
 
                 this.m_radioButtonArray[i, 0].Location = p;
+                // The constructor hid every radio button; the master's stands over its column.
+                this.m_radioButtonArray[i, 0].Visible = true;
                 // This runs before the radio button is checked, so any check made inside it sees
                 // the state before this button becomes checked.
                 vChildNumber_ChangedEx( i ); //内部でチェック

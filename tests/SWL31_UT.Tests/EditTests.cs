@@ -215,6 +215,11 @@ namespace SWL31_UT.Tests
             bool[,] selected = m_Sheet.Get<bool[,]>("m_bSelectedDevice");
             Assert.True(selected[0, 5]);
             Assert.False(selected[0, 0]);
+
+            RadioButton master = m_Sheet.Get<RadioButton>("radioButton1");
+            Assert.True(master.Visible);
+            master.Checked = true;
+            Assert.True(selected[0, 0]);
         }
 
         [Fact]

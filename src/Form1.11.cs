@@ -552,7 +552,7 @@ namespace SWL31_UT
             }
             else
             {
-                if (m_DataGridView[idx][iColumn, m_iRowMakeID].Value == "FFFFFFFFFFFFFFFF")
+                if ("FFFFFFFFFFFFFFFF".Equals(m_DataGridView[idx][iColumn, m_iRowMakeID].Value))
                 {
                     m_DataGridView[idx][iColumn, m_iRowMakeID].Value = "";
                 }
@@ -652,6 +652,9 @@ namespace SWL31_UT
         {
             if (e.Control is DataGridViewComboBoxEditingControl)
             {
+                // The grid reuses its editing control, so the handler is taken off before a row
+                // below hooks it again.
+                ((DataGridViewComboBoxEditingControl)e.Control).SelectedIndexChanged -= new EventHandler(dataGridViewComboBox_SelectedIndexChanged);
                 DataGridView source = sender as DataGridView;
                 // Both row 21 and the relay row hook the same handler, which writes the make ID
                 // for reserved stations.
@@ -861,7 +864,7 @@ namespace SWL31_UT
                 {
                     string tmp = m_DataGridView[tabControl1.SelectedIndex][idx3, m_iRowMakeID].Value.ToString();
                     tmp = tmp.Trim();
-                    if (strID == tmp)
+                    if (("" != tmp) && (strID == tmp))
                     {
                         bReturn = true;
                     }

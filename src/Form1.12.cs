@@ -94,7 +94,8 @@ namespace SWL31_UT
             // Builds the P400 block for the current tab. Every field is parsed on its own, and a
             // field that fails to parse is silently left at 0. Port, network, PC, request I/O and
             // request unit numbers are read as hex, and the timers are read as decimal.
-            ushort[] usData = new ushort[0x16];
+            // Its words run up to 0x1c, the system region output number.
+            ushort[] usData = new ushort[0x1d];
             int selectedIndex = this.tabControl1.SelectedIndex;
             for (int i = 0; i < 4; i++)
             {

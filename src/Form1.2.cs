@@ -639,7 +639,10 @@ namespace SWL31_UT
 											case ENUM_PARAMETER.ENUM_P102_id1:
 												if(m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString().Length > 0)
 												{
-													string pTemp = m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString().Substring (0,4);
+													// The code is split into two halves of up to four characters; a shorter code
+													// fills the first half before the second, so opening the file joins it again.
+													string pTemp = m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString();
+													pTemp = pTemp.Substring (0, Math.Min(4, pTemp.Length));
 													sw.Write(strForCsv(pTemp)); break;
 												}
 												else
@@ -650,7 +653,8 @@ namespace SWL31_UT
 											case ENUM_PARAMETER.ENUM_P102_id2:
 												if(m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString().Length > 0)
 												{
-													string pTemp = m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString().Substring (4,4);
+													string pTemp = m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString();
+													pTemp = (pTemp.Length > 4) ? pTemp.Substring (4, Math.Min(4, pTemp.Length - 4)) : "";
 													sw.Write(strForCsv(pTemp)); break;
 												}
 												else

@@ -636,15 +636,14 @@ namespace SWL31_UT
                                         }
                                         fname = fname.Substring(0, fname.Length - 1);
                                         File.SetAttributes(fname, FileAttributes.Normal);
-                                        // The old file is deleted first so the saved temporary
-                                        // file can take its name.
-                                        File.Delete(fname);
-                                        //削除されたから構わず書き込み
+                                        // The saved temporary file is copied over the old file,
+                                        // which stays as it was if the copy fails.
                                         try
                                         {
-                                            File.Move(m_strTemporary, fname);
+                                            File.Copy(m_strTemporary, fname, true);
                                             this.Text = fname + " - " + m_TitleString;
                                             m_bAppCommited = false;
+                                            File.Delete(m_strTemporary);
                                         }
                                         catch
                                         {
@@ -748,10 +747,15 @@ namespace SWL31_UT
             }
             if (blError)
             {
-                // For a bad cell, the word already in the buffer is shown, read as signed and
-                // divided by ten. For example, 25 shows as "2.5".
+                // For a bad cell, the word already in the buffer is shown, with the negative
+                // form above undone, and divided by ten. For example, 25 shows as "2.5" and 1025
+                // as "-2.5".
                 UInt16 ut = uiConvertToUShort(bParentCommandP2, 1490 + (iChild * 5) + uiIndex);
                 Int16 i16 = (Int16)ut;
+                if (1000 < i16)
+                {
+                    i16 = (Int16)(1000 - i16);
+                }
                 float fl = i16;
                 m_DataGridView[iTab][iChild + 1, iRow].Value = (fl / 10d).ToString();
             }

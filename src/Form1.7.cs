@@ -719,7 +719,7 @@ namespace SWL31_UT
                 // acknowledged.
                 if (bRetAck)
                 {
-                    m_DataGridView[iTab][0, 0x1b].Value = DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss");
+                    m_DataGridView[iTab][0, 0x1b].Value = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                     MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_29"), this.m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }

@@ -92,7 +92,7 @@ namespace SWL31_UT
             }
             // Only index 0 or 1 is written; any other selection, including -1, keeps the unit's
             // value.
-            if ((m_ComboBoxMode[iTab].SelectedIndex <= 1))
+            if ((0 <= m_ComboBoxMode[iTab].SelectedIndex) && (m_ComboBoxMode[iTab].SelectedIndex <= 1))
             {   // 稼動モード
                 vConvertTobyte(rBuff150, (ushort)m_ComboBoxMode[iTab].SelectedIndex, 7);
             }
@@ -202,6 +202,8 @@ namespace SWL31_UT
                 }
                 else
                 {
+                    // The cell keeps the user's identity, which a duplicate below restores.
+                    strTempBefore = m_DataGridView[iTab][iColumn, 6].Value.ToString();
                     m_bPatchFlag = true;
                     bFlag = false;
                 }
@@ -436,9 +438,9 @@ namespace SWL31_UT
                 }
                 if (bFlag == true)
                 {
-                    // The write time is recorded only after all three blocks are acknowledged. The
-                    // "hh" format gives a 12-hour clock with no AM/PM mark.
-                    m_DataGridView[iTab][iColumn, m_iRowWrittenTimer].Value = DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss");
+                    // The write time is recorded, on a 24-hour clock, only after all three blocks
+                    // are acknowledged.
+                    m_DataGridView[iTab][iColumn, m_iRowWrittenTimer].Value = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                     MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_29"), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

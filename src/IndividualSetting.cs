@@ -182,7 +182,7 @@ namespace SWL31_UT
             dgvIndividual.Columns[0].Width = 239;
 
             // 無線送信間隔、無線タイムアウト
-            strSendInterval = ((null == strSendInterval) || ("" == strSendInterval)) ? "01.00" : strSendInterval;
+            strSendInterval = ((null == strSendInterval) || ("" == strSendInterval)) ? "01:00" : strSendInterval;
             strErrorTimeout = ((null == strErrorTimeout) || ("" == strErrorTimeout)) ? "0" : strErrorTimeout;
             // A parent station defaults to bit-clear/word-hold, which exists only in the parent's
             // list of error-data choices built further down.
@@ -195,13 +195,13 @@ namespace SWL31_UT
                 strErrorData = ((null == strErrorData) || ("" == strErrorData)) ? ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE") : strErrorData;
             }
             strErrorOutput = ((null == strErrorOutput) || ("" == strErrorOutput)) ? ResourcesDat.Instance.GetResource("B_CONTACT") : strErrorOutput;
-            strOutputElec = ((null == strOutputElec) || ("" == strOutputElec)) ? "10mW" : strOutputElec;
+            strOutputElec = ((null == strOutputElec) || ("" == strOutputElec)) ? "6.3mW(8dBm)" : strOutputElec;
             strParentSendInterval = ((null == strParentSendInterval) || ("" == strParentSendInterval)) ? "01" : strParentSendInterval;
             strDelayTimer = ((null == strDelayTimer) || ("" == strDelayTimer)) ? "1" : strDelayTimer;
             strIODelay = ((null == strIODelay) || ("" == strIODelay)) ? "01" : strIODelay;
             // A nonzero value of any size shows as the relay choice; only 0 shows as slave
             // station.
-            strUnitOperateSet = (0 == intUnitOperateSet) ? ResourcesDat.Instance.GetResource("SLAVE_STATION") : ResourcesDat.Instance.GetResource("SWL90_R4ML_SLAVE_RELAY_STATION");
+            strUnitOperateSet = (0 == intUnitOperateSet) ? ResourcesDat.Instance.GetResource("SLAVE_STATION") : ResourcesDat.Instance.GetResource("SLAVE_RELAY_STATION");
             strBatteryDriveMeshSystem = (0 == intBatteryDriveMeshSystem) ? ResourcesDat.Instance.GetResource("START_UP_MESH") : ResourcesDat.Instance.GetResource("MOTION_MESH");
             strOutputFunctionSwich = (0 == intOutputFunctionSwich) ? ResourcesDat.Instance.GetResource("ERROR_OUTPUT") : ResourcesDat.Instance.GetResource("ALARM_OUTPUT_TRANSIENT");
             strTempOffset = ((null == strTempOffset) || ("" == strTempOffset)) ? "0" : strTempOffset;

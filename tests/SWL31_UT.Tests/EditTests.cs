@@ -77,6 +77,12 @@ namespace SWL31_UT.Tests
             Assert.True(refused(2, "2.5"));      // sensor timeout: whole numbers 0..250
             Assert.True(refused(1, "00:30"));    // send interval below one minute
             Assert.True(refused(10, "-100"));    // temperature offset beyond -99.9
+            // Opened without a send interval or an output power, it shows defaults it accepts.
+            typeof(IndividualSetting).GetMethod("IndividualSetting_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                     .Invoke(dialog, new object[] { null, EventArgs.Empty });
+            DataGridView grid = (DataGridView)dialog.Controls["dgvIndividual"];
+            Assert.False(refused(1, (string)grid[0, 1].Value));
+            Assert.Contains(grid[0, 6].Value, ((DataGridViewComboBoxCell)grid[0, 6]).Items.Cast<object>());
             Assert.Equal(new[] { Sheet.Text("MESSAGE_6"), Sheet.Text("MESSAGE_26"), Sheet.Text("MESSAGE_51"), Sheet.Text("MESSAGE_18") },
                          m_Sheet.Messages);
             dialog.Dispose();

@@ -39,6 +39,7 @@ namespace SWL31_UT.Tests
                 sheet.Get<ComboBox>("comboBox3").SelectedIndex = 4;
                 sheet.Get<ComboBox>("comboBoxSystemType1").SelectedIndex = 1;
                 sheet.Get<NumericUpDown>("numericUpDown1").Value = 3;
+                sheet.Grid[0, 5].Value = "123456";
                 sheet.Grid[0, 6].Value = "123456789ABCDEF0";
                 sheet.Grid[1, 6].Value = "0001000100010001";
                 sheet.Grid[2, 6].Value = "0001000200030004";
@@ -77,6 +78,7 @@ namespace SWL31_UT.Tests
                 Assert.Equal(4, sheet.Get<ComboBox>("comboBox3").SelectedIndex);
                 Assert.Equal(1, sheet.Get<ComboBox>("comboBoxSystemType1").SelectedIndex);
                 Assert.Equal(3m, sheet.Get<NumericUpDown>("numericUpDown1").Value);
+                Assert.Equal("123456", sheet.Cell(0, 5));
                 Assert.Equal("123456789ABCDEF0", sheet.Cell(0, 6));
                 Assert.Equal("0001000200030004", sheet.Cell(2, 6));
                 Assert.Equal(Sheet.Text("HOLD_STRING_HALF_SIZE"), sheet.Cell(0, 12));

@@ -138,6 +138,7 @@ namespace SWL31_UT.Tests
         public void WriteSlaveFromTheGridStoresItsColumn()
         {
             m_Unit.SetValue("P10C", 2, 0x00AB);
+            m_Unit.SetValue("P10C", 7, 1);        // mode: kept while the mode box has no choice
             m_Unit.SetValue("P10C", 14, 3);
             m_Unit.SetValue("P10C", 18, 3);
             SetId(1, "00AB000000000000");
@@ -145,11 +146,13 @@ namespace SWL31_UT.Tests
             m_Sheet.Grid[1, 14].Value = "7.5";
             m_Sheet.Grid[1, 13].Value = Sheet.Text("LIVE_SIGNAL");
             m_Sheet.Get<string[,]>("m_strInitialValue")[0, 1] = "70000";
+            m_Sheet.Get<ComboBox>("comboBox8").SelectedIndex = -1;
 
             ClickGrid(1, 0);
 
             Assert.Equal(new[] { Sheet.Text("MESSAGE_24").Replace(Sheet.Text("SLAVE_STATION_N"), Sheet.Text("SLAVE_STATION") + "1"), Sheet.Text("MESSAGE_29") },
                          m_Sheet.Messages);
+            Assert.Equal(1, m_Unit.GetWord("P10C", 7));
             Assert.Equal(0, m_Unit.GetWord("P10C", 14));
             Assert.Equal(75, m_Unit.GetWord("P10C", 17));
             Assert.Equal(0, m_Unit.GetWord("P10C", 18));

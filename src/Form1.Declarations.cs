@@ -8,13 +8,10 @@ namespace SWL31_UT
         #region Constants
 
         // Master station plus 64 slave stations: column 0 of the sheet is the master and columns
-        // 1..64 are the slaves, so the CSV holds Parent and Child1..Child64. bRadioMachineReset
-        // compares byte 1 of the reply with this value, which is 'A' (65) of "ACK".
+        // 1..64 are the slaves, so the CSV holds Parent and Child1..Child64.
         private const int m_iMaxChildNumber = 65;
-        private const int m_iMaxChildNumber2 = 65;
 
-        // Grid rows of the settings sheet. Several rows have two names; the numbers are also used
-        // as word offsets, case labels and the base of Convert.ToUInt16 (m_iRowWordNumber = 10).
+        // Grid rows of the settings sheet. Several rows have two names.
         private const int m_iRowSiteCode = 5;
         private const int m_iRowMaxPreset = 6;
         private const int m_iRowMakeID = 6;
@@ -40,7 +37,6 @@ namespace SWL31_UT
         private const int m_iRowIODelay = 26;
         private const int m_iRowWrittenTimer = 27;
         private const int m_iRowNumber = 28;
-        private const int m_iRowSubnetMask = 29;
 
         // The largest total of bit points the master accepts as its start address (row 9 of
         // column 0, checked before a master write). The code fixes no value; 2048 bit points are

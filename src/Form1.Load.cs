@@ -93,10 +93,8 @@ namespace SWL31_UT
                 m_ComboBoxUsedFreq[i, 2].Location = m_ComboBoxUsedFreq[0, 2].Location;
 
                 m_ComboBoxUsedFreq[i, 0].Items.Clear();
-                // This array has a fixed size, so m_iRowEtherNet must be a constant equal to the
-                // fifteen entries listed. Channel n is 2.405 GHz + (n-1) × 5 MHz, so channel 10 is
-                // 2.450 GHz.
-                strChannelArray = new string[m_iRowEtherNet]
+                // Channel n is 2.405 GHz + (n-1) × 5 MHz, so channel 10 is 2.450 GHz.
+                strChannelArray = new string[15]
                 {
                     "1  (2.405GHz)",
                     "2  (2.410GHz)",
@@ -179,9 +177,9 @@ namespace SWL31_UT
 
                 m_ComboBoxUsedFreqCh[i].SelectedIndex = 0;
                 m_ComboBoxUsedFreqCh[i].Visible = false;
-                // The index used here is m_iRowEtherNet, so this combo must hold more than that
-                // many items. Otherwise the assignment throws ArgumentOutOfRangeException.
-                m_ComboBoxFreqGroup[i].SelectedIndex = m_iRowEtherNet;
+                // This combo must hold more than 15 items. Otherwise the assignment throws
+                // ArgumentOutOfRangeException.
+                m_ComboBoxFreqGroup[i].SelectedIndex = 15;
                 m_ComboBoxFreqGroup[i].Visible = false;
 
                 m_ComboBoxUsedFreq[i, 0].SelectedIndex = 0;

@@ -18,7 +18,7 @@ namespace SWL31_UT
         /// </summary>
         private void vReadCommandChild(int iTab, int iColumn)
         {
-            UInt16[] usValue = new UInt16[m_iRowNumber];
+            UInt16[] usValue = new UInt16[28];
             UInt16[] usSC00 = new UInt16[153];
             UInt16[] usSC02 = new UInt16[8];
             Byte[] bSC00 = new Byte[m_iMaxWordNumber];
@@ -191,34 +191,34 @@ namespace SWL31_UT
             iERP100LengthRead >>= 1;
 
             // (P100 子機情報1) 
-            if (usValue[4] <= m_iRowEtherNet)
+            if (usValue[4] <= 15)
             {
-                // The group number is shown only while it is no larger than m_iRowEtherNet. Larger
+                // The group number is shown only while it is no larger than 15. Larger
                 // values leave the combo box as it was.
                 m_ComboBoxGroupNumber[iTab].Text = usValue[4].ToString();
             }
             // (P100 子機情報3) 
-            if (1 <= usValue[m_iRowWordNumber] &&
-                usValue[m_iRowWordNumber] <= m_iRowEtherNet)
+            if (1 <= usValue[10] &&
+                usValue[10] <= 15)
             {
                 // change selected index
-                m_ComboBoxUsedFreq[iTab, 0].SelectedIndex = usValue[m_iRowWordNumber] - 1;
+                m_ComboBoxUsedFreq[iTab, 0].SelectedIndex = usValue[10] - 1;
             }
 
             // (P610 子機情報7) 
-            if (usValue[m_iRowErrorTimeout] < strErrorTimeout.Length)
+            if (usValue[14] < strErrorTimeout.Length)
             {
                 // The stored value is an index into the power-level strings, so only 0 to 4 are
                 // shown.
                 m_DataGridView[iTab][iColumn, m_iRowOutputErec].Value =
-                                strErrorTimeout[usValue[m_iRowErrorTimeout]];
+                                strErrorTimeout[usValue[14]];
             };
             // (P100 子機情報5) リレー接点出力 
-            if (0 <= usValue[m_iRowEtherNet] &&
-                usValue[m_iRowEtherNet] <= 3)
+            if (0 <= usValue[15] &&
+                usValue[15] <= 3)
             {
                 // Only relay counts 0 to 3 are shown.
-                m_ComboBoxMaxRelay[iTab].Text = usValue[m_iRowEtherNet].ToString();
+                m_ComboBoxMaxRelay[iTab].Text = usValue[15].ToString();
             }
             // (P100 子機情報10)
             // 0 : 伝送値を0
@@ -229,22 +229,22 @@ namespace SWL31_UT
 
             };
             // (P100 子機情報17)
-            if (usValue[m_iRowPurseCount] <= 9999)
+            if (usValue[17] <= 9999)
             {
                 // The device holds this time in tenths, so 1234 shows as "123.4". The 9999 limit
                 // caps the display at 999.9.
                 m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value =
-                                 ((double)usValue[m_iRowPurseCount] / 10).ToString("F1");
+                                 ((double)usValue[17] / 10).ToString("F1");
             }
             // (P100 子機情報18)
-            if (usValue[m_iRowGPS_Set] < strLiveSignal.Length)
+            if (usValue[18] < strLiveSignal.Length)
             {
-                m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value = strLiveSignal[usValue[m_iRowGPS_Set]];
+                m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value = strLiveSignal[usValue[18]];
             }
             // A value of exactly 1 marks a relay station. Every other value shows as a normal
             // station.
             m_DataGridView[iTab][iColumn, 8].Value =
-                (1 == usValue[m_iRowIncNumber]) ? ResourcesDat.Instance.GetResource("RELAY_STATION") : ResourcesDat.Instance.GetResource("NORMAL_STATION");
+                (1 == usValue[19]) ? ResourcesDat.Instance.GetResource("RELAY_STATION") : ResourcesDat.Instance.GetResource("NORMAL_STATION");
 
             // Row 9 holds the start address. The write path checks it against m_iRowWordNumber's
             // limit m_iMaxBitNumber for the master.
@@ -253,7 +253,7 @@ namespace SWL31_UT
             m_DataGridView[iTab][iColumn, m_iRowWordNumber].Value = usValue[1].ToString();
 
             // (P200 温度補正値)
-            m_usP199[iTab, iColumn] = usValue[m_iRowTempOffset];
+            m_usP199[iTab, iColumn] = usValue[22];
 
             // Only the first six of the eight SC02 words are kept.
             m_usSC02[iTab, iColumn, 0] = usSC02[0];
@@ -270,16 +270,16 @@ namespace SWL31_UT
                 usValue[5].ToString("X4") + 
                 usValue[6].ToString("X4");
 
-            m_bEnablePurseCount[iTab, iColumn] = (1 == usValue[m_iRowSendInterval]);
-            m_strConfigPurseCount[iTab, iColumn] = usValue[m_iRowSendInterval].ToString();
+            m_bEnablePurseCount[iTab, iColumn] = (1 == usValue[20]);
+            m_strConfigPurseCount[iTab, iColumn] = usValue[20].ToString();
 
             // Pulse count,dummy,relay
-            m_strCountColumn[iTab, iColumn] = usValue[m_iRowChildType].ToString();
+            m_strCountColumn[iTab, iColumn] = usValue[21].ToString();
             // This word is copied only when the P100 reply was long enough to contain it.
             // Otherwise the earlier text stays.
-            if (m_iRowHumidOffset < iP100LengthRead)
+            if (23 < iP100LengthRead)
             {
-                m_strCountColumn2[iTab, iColumn] = usValue[m_iRowHumidOffset].ToString();
+                m_strCountColumn2[iTab, iColumn] = usValue[23].ToString();
             }
 
             // Bytes 0 to 3 are least significant first and are joined into one unsigned 32-bit
@@ -305,23 +305,23 @@ namespace SWL31_UT
             bool blSKIP = false;
             for (int i = 0; i < 8; i++)
             {
-                // Each unit slot is m_iRowIncNumber words long. Only type 1 or type
-                // m_iRowOutputErec adds to the installed-unit count.
-                if (!blSKIP && (1 == usSC00[i * m_iRowIncNumber] || m_iRowOutputErec == usSC00[i * m_iRowIncNumber]))
+                // Each unit slot is 19 words long. Only type 1 or type
+                // 11 adds to the installed-unit count.
+                if (!blSKIP && (1 == usSC00[i * 19] || 11 == usSC00[i * 19]))
                 {
                     iIncNum++;
                 }
-                else if (0 == usSC00[i * m_iRowIncNumber])
+                else if (0 == usSC00[i * 19])
                 {
                     blSKIP = true;
                 }
 
                 // (入力ユニット番号)
-                switch (usSC00[i * m_iRowIncNumber])
+                switch (usSC00[i * 19])
                 {
-                    // Type m_iRowOutputErec is the analogue unit. Every other type, including 0,
+                    // Type 11 is the analogue unit. Every other type, including 0,
                     // is shown as the digital unit.
-                    case m_iRowOutputErec:
+                    case 11:
                         m_strIncreaseDetail[iTab, iColumn, i, 0] = ResourcesDat.Instance.GetResource("AD4_POINT_UNIT");
                         break;
                     default:
@@ -329,7 +329,7 @@ namespace SWL31_UT
                         break;
                 }
                 // (占有点数番号)
-                switch (usSC00[i * m_iRowIncNumber + 1])
+                switch (usSC00[i * 19 + 1])
                 {
                     case 1:
                         m_strIncreaseDetail[iTab, iColumn, i, 1] = ResourcesDat.Instance.GetResource("RESERVED_STATION");
@@ -340,7 +340,7 @@ namespace SWL31_UT
                 }
 
                 // (入力状態設定)
-                switch (usSC00[i * m_iRowIncNumber + 2])
+                switch (usSC00[i * 19 + 2])
                 {
                     case 0:
                         m_strIncreaseDetail[iTab, iColumn, i, 2] = ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE");
@@ -359,7 +359,7 @@ namespace SWL31_UT
                 for (int j = 0; j < 4; j++)
                 {
                     // (入力使用設定 1:使用 0:未使用)
-                    switch (usSC00[i * m_iRowIncNumber + 3 + (j * 4)])
+                    switch (usSC00[i * 19 + 3 + (j * 4)])
                     {
                         case 1:
                             m_strADSetting[iTab, iColumn, i, j, 0] = "ON";
@@ -369,7 +369,7 @@ namespace SWL31_UT
                             break;
                     }
                     // (入力レンジ設定)
-                    switch (usSC00[i * m_iRowIncNumber + 3 + (j * 4) + 1])
+                    switch (usSC00[i * 19 + 3 + (j * 4) + 1])
                     {
                         case 1:
                             m_strADSetting[iTab, iColumn, i, j, 1] = "0-5V";
@@ -395,7 +395,7 @@ namespace SWL31_UT
                             break;
                     }
                     // (入力演算回数)
-                    switch (usSC00[i * m_iRowIncNumber + 3 + (j * 4) + 2])
+                    switch (usSC00[i * 19 + 3 + (j * 4) + 2])
                     {
                         case 1:
                             m_strADSetting[iTab, iColumn, i, j, 2] = ResourcesDat.Instance.GetResource("NUMBER_OF_TIMES_AVERAGE");
@@ -411,7 +411,7 @@ namespace SWL31_UT
                             break;
                     }
                     m_strADSetting[iTab, iColumn, i,
-                                   j, 3] = usSC00[i * m_iRowIncNumber + 3 + (j * 4) + 3].ToString();     // (入力移動平均回数)
+                                   j, 3] = usSC00[i * 19 + 3 + (j * 4) + 3].ToString();     // (入力移動平均回数)
                 }
             }
             // The count only covers the leading run of valid slots. The detail arrays are still

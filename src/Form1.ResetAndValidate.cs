@@ -32,7 +32,7 @@ namespace SWL31_UT
                 m_ComboBoxUsedFreqCh[iTab].SelectedIndex = 0; // all channels
                 m_ComboBoxUsedFreqCh[iTab].Visible = false;
                 // Default Selected FreqGroup
-                m_ComboBoxFreqGroup[iTab].SelectedIndex = m_iRowEtherNet;
+                m_ComboBoxFreqGroup[iTab].SelectedIndex = 15;
                 m_ComboBoxFreqGroup[iTab].Visible = false;
                 // UsedFreq
                 m_ComboBoxUsedFreq[iTab, 0].SelectedIndex = 0;
@@ -291,7 +291,7 @@ namespace SWL31_UT
             // every other column gets the second.
             byte[] btDataRESEP = new byte[] { STX, 0x52, 0x45, 0x53, 0x45, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0x5D };
             byte[] btDataRESEC = new byte[] { STX, 0x52, 0x45, 0x53, 0x45, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0x5D };
-            byte[] Data = new byte[m_iRowErrorData];			// レスポンス
+            byte[] Data = new byte[12];			// レスポンス
 
             // The last byte of each frame (index 11) is overwritten with the result of b_crc_cal,
             // so the final byte in the array literals only reserves the slot. The checksum has to
@@ -323,8 +323,8 @@ namespace SWL31_UT
             {
                 serialPort1.ReadByte(); // STX
                 // Read can return fewer bytes than requested. A short read leaves iCnt below
-                // m_iRowWordNumber and fails the check below.
-                iCnt = serialPort1.Read(Data, 0, m_iRowWordNumber);
+                // 10 and fails the check below.
+                iCnt = serialPort1.Read(Data, 0, 10);
                 serialPort1.ReadByte(); // ETX
             }
             catch
@@ -334,10 +334,10 @@ namespace SWL31_UT
             serialPort1.Close();
 
 
-            // The reset counts as acknowledged only if the read returned exactly m_iRowWordNumber
-            // bytes, Data[1] equals m_iMaxChildNumber, and Data[2] and Data[3] are the 'C' and 'K'
-            // bytes. Any mismatch, including a timeout that left iCnt at 0, returns false.
-            if ((m_iRowWordNumber == iCnt) && (m_iMaxChildNumber == Data[1]) && (0x43 == Data[2]) && (0x4B == Data[3]))		// 0x43 = C , 0x4B = K
+            // The reset counts as acknowledged only if the read returned exactly 10 bytes and
+            // Data[1] to Data[3] are the 'A', 'C' and 'K' bytes. Any mismatch, including a timeout
+            // that left iCnt at 0, returns false.
+            if ((10 == iCnt) && (0x41 == Data[1]) && (0x43 == Data[2]) && (0x4B == Data[3]))		// 0x41 = A , 0x43 = C , 0x4B = K
             {
                 bRet = true;
             }

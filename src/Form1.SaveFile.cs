@@ -202,11 +202,10 @@ namespace SWL31_UT
 
 									string[]	pParam121Ad = {m_ConstString_P121_Ad12,m_ConstString_P121_Ad34,m_ConstString_P121_Ad56};
 
-										// The index is the enum value minus m_iRowChildType. The
-										// three Ad members must therefore be consecutive, with
-										// ENUM_P121_Ad12 equal to m_iRowChildType, so the index
-										// stays within 0..2.
-										sw.Write(strForCsv(pParam121Ad[(int)ecount - m_iRowChildType]));
+										// The index is the distance from ENUM_P121_Ad12. The
+										// three Ad members must therefore be consecutive, so the
+										// index stays within 0..2.
+										sw.Write(strForCsv(pParam121Ad[ecount - ENUM_PARAMETER.ENUM_P121_Ad12]));
 										break;
 
 									case ENUM_PARAMETER.ENUM_P122_iP1:
@@ -218,9 +217,8 @@ namespace SWL31_UT
 									string[]	pParam122iP = {m_ConstString_P122_iP1,m_ConstString_P122_iP2,m_ConstString_P122_iP3,m_ConstString_P122_iP4,m_ConstString_P122_Pt};
 									
 										// The same rule applies here. ENUM_P122_iP1..ENUM_P122_Pt
-										// must be consecutive, starting at the value of
-										// m_iRowOffset3, which gives indexes 0..4.
-										sw.Write(strForCsv(pParam122iP[(int)ecount - m_iRowOffset3]));
+										// must be consecutive, which gives indexes 0..4.
+										sw.Write(strForCsv(pParam122iP[ecount - ENUM_PARAMETER.ENUM_P122_iP1]));
 										break;
 									
 									case ENUM_PARAMETER.ENUM_P123_Sb1:
@@ -230,9 +228,9 @@ namespace SWL31_UT
 
 									string[]	pParam123iP = {m_ConstString_P123_Sb1,m_ConstString_P123_Sb2,m_ConstString_P123_Sb3,m_ConstString_P123_Sb4};
 									
-										// ENUM_P123_Sb1..Sb4 must be consecutive, starting at the
-										// value of m_iRowSubnetMask, which gives indexes 0..3.
-										sw.Write(strForCsv(pParam123iP[(int)ecount - m_iRowSubnetMask]));
+										// ENUM_P123_Sb1..Sb4 must be consecutive, which gives
+										// indexes 0..3.
+										sw.Write(strForCsv(pParam123iP[ecount - ENUM_PARAMETER.ENUM_P123_Sb1]));
 										break;
 
 									case ENUM_PARAMETER.ENUM_P131:
@@ -284,7 +282,7 @@ namespace SWL31_UT
 								} // switch(ecount)
 
 								// こどもの数だけループ
-								for (int jMax = 0; jMax < m_iMaxChildNumber2; jMax++)
+								for (int jMax = 0; jMax < m_iMaxChildNumber; jMax++)
 								{
 									// The continue skips every other branch, so a combo-box row
 									// never reads the grid or the arrays.
@@ -308,12 +306,12 @@ namespace SWL31_UT
 												case ENUM_PARAMETER.ENUM_P121_Ad12:
 												case ENUM_PARAMETER.ENUM_P121_Ad34:
 												case ENUM_PARAMETER.ENUM_P121_Ad56:
-													sw.Write(strForCsv(m_usP121_Ad[iSheet,(int)ecount - m_iRowChildType].ToString())); break;
+													sw.Write(strForCsv(m_usP121_Ad[iSheet, ecount - ENUM_PARAMETER.ENUM_P121_Ad12].ToString())); break;
 												case ENUM_PARAMETER.ENUM_P122_iP1:
 												case ENUM_PARAMETER.ENUM_P122_iP2:
 												case ENUM_PARAMETER.ENUM_P122_iP3:
 												case ENUM_PARAMETER.ENUM_P122_iP4:
-													sw.Write(strForCsv(m_strSelfIPAddress[iSheet,(int)ecount - m_iRowOffset3].ToString())); break;
+													sw.Write(strForCsv(m_strSelfIPAddress[iSheet, ecount - ENUM_PARAMETER.ENUM_P122_iP1])); break;
 
 												case ENUM_PARAMETER.ENUM_P122_Pt:
 													sw.Write(strForCsv(m_strSelfPortNumber[iSheet].ToString())); break;
@@ -321,7 +319,7 @@ namespace SWL31_UT
 												case ENUM_PARAMETER.ENUM_P123_Sb2:
 												case ENUM_PARAMETER.ENUM_P123_Sb3:
 												case ENUM_PARAMETER.ENUM_P123_Sb4:
-													sw.Write(strForCsv(m_strSubnetMask[iSheet, (int)ecount - m_iRowSubnetMask].ToString())); break;
+													sw.Write(strForCsv(m_strSubnetMask[iSheet, ecount - ENUM_PARAMETER.ENUM_P123_Sb1])); break;
 
 												case ENUM_PARAMETER.ENUM_P198: sw.Write(strForCsv(m_usP198[iSheet].ToString())); break;
 												
@@ -359,14 +357,14 @@ namespace SWL31_UT
 													if ((ENUM_PARAMETER.ENUM_P38_Id <= ecount) && (ecount <= ENUM_PARAMETER.ENUM_P797_AD))
 													{
 														// The range from P38_Id to P797_AD is a run of
-														// blocks of m_iRowIncNumber rows, one block per
+														// blocks of 19 rows, one block per
 														// site, with sites numbered from 1. For example, if
-														// m_iRowIncNumber were 19 and ecount were P38_Id +
+														// ecount were P38_Id +
 														// 20, iSiteNum would be 2. iParamRow would be ecount
 														// - 19, which is P39_Id1, the second row of the
 														// first block.
-														int iSiteNum = ((int)ecount - (int)ENUM_PARAMETER.ENUM_P38_Id) / m_iRowIncNumber + 1;
-														int iParamRow = (int)ecount - (iSiteNum - 1) * m_iRowIncNumber;
+														int iSiteNum = ((int)ecount - (int)ENUM_PARAMETER.ENUM_P38_Id) / 19 + 1;
+														int iParamRow = (int)ecount - (iSiteNum - 1) * 19;
 
 														// Block offsets that match no case below are written
 														// as NOT_USE, so each row still has a cell in this
@@ -530,14 +528,14 @@ namespace SWL31_UT
 													if( ((int)ENUM_PARAMETER.ENUM_P826_vEnb0 <= (int)ecount) && ((int)ecount <= (int)ENUM_PARAMETER.ENUM_P1009_vMin) )
 													{
 														// The range from P826_vEnb0 to P1009_vMin is a run
-														// of blocks of m_iRowHumidOffset rows, one block per
+														// of blocks of 23 rows, one block per
 														// setup, with setups numbered from 0. For example,
-														// if the block size were 23 and ecount were
+														// if ecount were
 														// P826_vEnb0 + 25, iSetupNum would be 1. iParamNum
 														// would be ecount - 23, which is P826_vEnb0 + 2, the
 														// P828_vCol0 case.
-														int iSetupNum = ((int)ecount - (int)ENUM_PARAMETER.ENUM_P826_vEnb0) / m_iRowHumidOffset;
-														int iParamNum = (int)ecount - (iSetupNum)*m_iRowHumidOffset;
+														int iSetupNum = ((int)ecount - (int)ENUM_PARAMETER.ENUM_P826_vEnb0) / 23;
+														int iParamNum = (int)ecount - (iSetupNum)*23;
 
 														switch (iParamNum)
 														{
@@ -677,7 +675,7 @@ namespace SWL31_UT
 								}
 
 								// Ends the row only after the label cell and all
-								// m_iMaxChildNumber2 unit cells have been written.
+								// m_iMaxChildNumber unit cells have been written.
 								sw.Write("\r\n");
 							}
 						}

@@ -58,13 +58,13 @@ namespace SWL31_UT
             byte[] bTestData = new byte[2];
 
             // This skips the leading header bytes before hashing. It reads at most
-            // m_strFileHeader.Length + 2 bytes and stops early when the two-byte window matches
-            // the marker values. The hash then covers everything from that position to the end of
-            // the file.
+            // m_strFileHeader.Length + 2 bytes and stops early when the two-byte window holds the
+            // CR or LF that ends the header line. The hash then covers everything from that
+            // position to the end of the file.
             for (int idx = 0; idx < m_strFileHeader.Length + 2; idx++)
             {
-                if ((m_iRowErrorOutput == bTestData[0])
-                    || (m_iRowWordNumber == bTestData[1]))
+                if (('\r' == bTestData[0])
+                    || ('\n' == bTestData[1]))
                     break;
 
                 bTestData[0] = bTestData[1];
@@ -929,35 +929,33 @@ namespace SWL31_UT
             usTemp[1] = us_string2ushort(m_DataGridView[iPortIndex][iChild, m_iRowWordNumber].Value.ToString());//設定ワード数 
             usTemp[4] = us_string2ushort(m_ComboBoxGroupNumber[iPortIndex].Text);//グループ番号 
 
-            // Array slots are addressed with the row-index constants, so changing a row constant
-            // also moves a word in this block.
-            usTemp[m_iRowWordNumber] = (ushort)(m_ComboBoxUsedFreq[iPortIndex, 0].SelectedIndex + 1);
-            usTemp[m_iRowOutputErec] = (ushort)(m_ComboBoxUsedFreq[iPortIndex, 0].SelectedIndex + 1);
-            usTemp[m_iRowErrorData] = (ushort)(m_ComboBoxUsedFreq[iPortIndex, 0].SelectedIndex + 1);
+            usTemp[10] = (ushort)(m_ComboBoxUsedFreq[iPortIndex, 0].SelectedIndex + 1);
+            usTemp[11] = (ushort)(m_ComboBoxUsedFreq[iPortIndex, 0].SelectedIndex + 1);
+            usTemp[12] = (ushort)(m_ComboBoxUsedFreq[iPortIndex, 0].SelectedIndex + 1);
 
             // The transmit power text maps to codes 0 to 4. Any text that is not listed leaves the
             // word at 0.
             switch (m_DataGridView[iPortIndex][iChild, m_iRowOutputErec].Value.ToString())
             {
                 case "0.6mW(-2dBm)":
-                    usTemp[m_iRowErrorTimeout] = 0;
+                    usTemp[14] = 0;
                     break;
                 case "1.6mW(2dBm)":
-                    usTemp[m_iRowErrorTimeout] = 1;
+                    usTemp[14] = 1;
                     break;
                 case "2.5mW(4dBm)":
-                    usTemp[m_iRowErrorTimeout] = 2;
+                    usTemp[14] = 2;
                     break;
                 case "4.0mW(6dBm)":
-                    usTemp[m_iRowErrorTimeout] = 3;
+                    usTemp[14] = 3;
                     break;
                 case "6.3mW(8dBm)":
-                    usTemp[m_iRowErrorTimeout] = 4;
+                    usTemp[14] = 4;
                     break;
             }
 
 
-            usTemp[m_iRowEtherNet] = us_string2ushort(m_ComboBoxMaxRelay[iPortIndex].Text);
+            usTemp[15] = us_string2ushort(m_ComboBoxMaxRelay[iPortIndex].Text);
             // The error data handling maps to 0 to 3. Any text that is not listed leaves the word
             // at 0.
             if (m_DataGridView[iPortIndex][iChild, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
@@ -982,7 +980,7 @@ namespace SWL31_UT
             {
                 // The value is stored in units of 10 ms, so an entry of 1.5 is stored as 15.
                 // Fractions beyond that unit are truncated.
-                usTemp[m_iRowPurseCount] = (ushort)(dPurselength * 10);//10msec
+                usTemp[17] = (ushort)(dPurselength * 10);//10msec
             }
 
             ushort[] selfIPs = new ushort[4];
@@ -1007,10 +1005,10 @@ namespace SWL31_UT
             if (bResultIPvalue == true)
             {
 
-                usTemp[m_iRowChildType] = selfIPs[0];
-                usTemp[m_iRowTempOffset] = selfIPs[1];
-                usTemp[m_iRowHumidOffset] = selfIPs[2];
-                usTemp[m_iRowOffset3] = selfIPs[3];
+                usTemp[21] = selfIPs[0];
+                usTemp[22] = selfIPs[1];
+                usTemp[23] = selfIPs[2];
+                usTemp[24] = selfIPs[3];
 
             }
 
@@ -1045,10 +1043,10 @@ namespace SWL31_UT
 
             if (bResultSSN == true)
             {
-                usTemp[m_iRowOffset4] = subnetmasks[0];
-                usTemp[m_iRowIODelay] = subnetmasks[1];
-                usTemp[m_iRowWrittenTimer] = subnetmasks[2];
-                usTemp[m_iRowNumber] = subnetmasks[3];
+                usTemp[25] = subnetmasks[0];
+                usTemp[26] = subnetmasks[1];
+                usTemp[27] = subnetmasks[2];
+                usTemp[28] = subnetmasks[3];
             }
 
             try
@@ -1069,9 +1067,9 @@ namespace SWL31_UT
             catch
             { }
 
-            usTemp[m_iRowGPS_Set] = m_usP121_Ad[iPortIndex, 0];
-            usTemp[m_iRowIncNumber] = m_usP121_Ad[iPortIndex, 1];
-            usTemp[m_iRowSendInterval] = m_usP121_Ad[iPortIndex, 2];
+            usTemp[18] = m_usP121_Ad[iPortIndex, 0];
+            usTemp[19] = m_usP121_Ad[iPortIndex, 1];
+            usTemp[20] = m_usP121_Ad[iPortIndex, 2];
             usTemp[29] = m_usP199[iPortIndex, 0];
             usTemp[31] = m_usP198[iPortIndex];
 

@@ -341,15 +341,15 @@ namespace SWL31_UT
                     #region 増設ユニットの処理
                     #region 増設ユニットの処理（フラグと種類だけ）
                     // Expansion-unit parameters fill 38 to 797 as repeated blocks of
-                    // m_iRowIncNumber entries, one block per child column. The block number gives
+                    // 19 entries, one block per child column. The block number gives
                     // the column and the offset inside the block gives the base parameter. For enu
-                    // = 38 + k * m_iRowIncNumber + r, the target is column k + 1 and the parameter
+                    // = 38 + k * 19 + r, the target is column k + 1 and the parameter
                     // is (ENUM_PARAMETER)(38 + r). So enu 38 maps to column 1 and parameter 38.
                     if (38 <= (int)enu && (int)enu <= 797)
                     {
-                        int iIncNumber = ((int)enu - 38) / m_iRowIncNumber + 1;
+                        int iIncNumber = ((int)enu - 38) / 19 + 1;
                         int iUnitType = ((int)enu - 38);
-                        int iExchange = iUnitType % m_iRowIncNumber + 38;
+                        int iExchange = iUnitType % 19 + 38;
                         en = (ENUM_PARAMETER)iExchange;
                         switch (en)
                         {
@@ -474,19 +474,17 @@ namespace SWL31_UT
                     #region 増設ユニットの処理（数値）
                     #region 間隔
                     // Numeric expansion-unit settings fill 826 to 1009 in blocks whose length is
-                    // m_iRowHumidOffset. iAddr is the block index. Subtracting iAddr blocks folds
+                    // 23. iAddr is the block index. Subtracting iAddr blocks folds
                     // enu back onto the first block, so the inner cases only need 826 to 848.
-                    // Changing m_iRowHumidOffset changes this mapping as well as the grid row it
-                    // names.
                     if (826 <= (int)enu && (int)enu <= 1009)
                     {
                         int iAddr = 0;
                         int iUnitType = 0;
 
-                        iAddr = ((int)enu - 826) / m_iRowHumidOffset;		// 増設ユニットの数が判定できる
+                        iAddr = ((int)enu - 826) / 23;		// 増設ユニットの数が判定できる
                         // This is the folded parameter number, not a unit type. Values that fold
                         // to a number with no case below are ignored.
-                        iUnitType = (int)(enu - iAddr * m_iRowHumidOffset);	// 増設ユニットの読み出しパラメータが判定できる
+                        iUnitType = (int)(enu - iAddr * 23);	// 増設ユニットの読み出しパラメータが判定できる
                         switch (iUnitType)
                         {
                             case 826:

@@ -178,15 +178,15 @@ namespace SWL31_UT
                 }
 
                 ushort num3;
-                if (ushort.TryParse(this.m_ComboBoxGroupNumber[iTab].Text, out num3) && (num3 <= m_iRowEtherNet))
+                if (ushort.TryParse(this.m_ComboBoxGroupNumber[iTab].Text, out num3) && (num3 <= 15))
                 {
                     this.vConvertTobyte(bReceive4, num3, 4);
                 }
                 ushort num5 = (ushort)(this.m_ComboBoxUsedFreq[iTab, 0].SelectedIndex + 1);
-                if ((1 <= num5) && (num5 <= m_iRowEtherNet))
+                if ((1 <= num5) && (num5 <= 15))
                 {
-                    this.vConvertTobyte(bReceive4, num5, m_iRowWordNumber);
-                    this.vConvertTobyte(bReceive4, num5, m_iRowOutputErec);
+                    this.vConvertTobyte(bReceive4, num5, 10);
+                    this.vConvertTobyte(bReceive4, num5, 11);
                     this.vConvertTobyte(bReceive4, num5, 12);
                 }
                 // Maps the radio power text to a level from 0 to 4. Any other text leaves the
@@ -197,23 +197,23 @@ namespace SWL31_UT
                     switch (str2)
                     {
                         case "0.6mW(-2dBm)":
-                            this.vConvertTobyte(bReceive4, 0, m_iRowErrorTimeout);
+                            this.vConvertTobyte(bReceive4, 0, 14);
                             break;
 
                         case "1.6mW(2dBm)":
-                            this.vConvertTobyte(bReceive4, 1, m_iRowErrorTimeout);
+                            this.vConvertTobyte(bReceive4, 1, 14);
                             break;
 
                         case "2.5mW(4dBm)":
-                            this.vConvertTobyte(bReceive4, 2, m_iRowErrorTimeout);
+                            this.vConvertTobyte(bReceive4, 2, 14);
                             break;
 
                         case "4.0mW(6dBm)":
-                            this.vConvertTobyte(bReceive4, 3, m_iRowErrorTimeout);
+                            this.vConvertTobyte(bReceive4, 3, 14);
                             break;
 
                         case "6.3mW(8dBm)":
-                            this.vConvertTobyte(bReceive4, 4, m_iRowErrorTimeout);
+                            this.vConvertTobyte(bReceive4, 4, 14);
                             break;
                     }
                 }
@@ -222,7 +222,7 @@ namespace SWL31_UT
                 // Relay counts from 0 to 3 are accepted, and anything else keeps the stored value.
                 if (ushort.TryParse(this.m_ComboBoxMaxRelay[iTab].Text, out num6) && ((0 <= num6) && (num6 <= 3)))
                 {
-                    this.vConvertTobyte(bReceive4, num6, m_iRowEtherNet);
+                    this.vConvertTobyte(bReceive4, num6, 15);
                 }
                 // The four hold and clear choices map to codes 0 to 3 in word 0x10. An unmatched
                 // text writes nothing.
@@ -251,7 +251,7 @@ namespace SWL31_UT
                     ushort num8 = (ushort)num7;
                     if (num8 <= 0x270f)
                     {
-                        this.vConvertTobyte(bReceive4, num8, m_iRowPurseCount);
+                        this.vConvertTobyte(bReceive4, num8, 17);
                     }
                 }
                 // All four octets must parse as 0..255 or none of them is written, so a partly
@@ -274,9 +274,9 @@ namespace SWL31_UT
                 }
                 if (flag2)
                 {
-                    this.vConvertTobyte(bReceive4, numArray2[0], m_iRowChildType);
-                    this.vConvertTobyte(bReceive4, numArray2[1], m_iRowTempOffset);
-                    this.vConvertTobyte(bReceive4, numArray2[2], m_iRowHumidOffset);
+                    this.vConvertTobyte(bReceive4, numArray2[0], 21);
+                    this.vConvertTobyte(bReceive4, numArray2[1], 22);
+                    this.vConvertTobyte(bReceive4, numArray2[2], 23);
                     this.vConvertTobyte(bReceive4, numArray2[3], 0x18);
                 }
                 // The port number text is parsed as hexadecimal. Unlike the fields further down, a
@@ -350,9 +350,9 @@ namespace SWL31_UT
                 {
                     if (this.m_NumericUpDownFreqGroup[iTab].Value <= ((decimal)o))
                     {
-                        this.vConvertTobyte(bReceive730, 0, (o * m_iRowEtherNet) + 3);
-                        this.vConvertTobyte(bReceive730, 0, (o * m_iRowEtherNet) + 4);
-                        this.vConvertTobyte(bReceive730, 0, (o * m_iRowEtherNet) + 5);
+                        this.vConvertTobyte(bReceive730, 0, (o * 15) + 3);
+                        this.vConvertTobyte(bReceive730, 0, (o * 15) + 4);
+                        this.vConvertTobyte(bReceive730, 0, (o * 15) + 5);
                     }
                     else
                     {
@@ -360,12 +360,12 @@ namespace SWL31_UT
                         // Blank or non-numeric cells keep whatever the unit already holds.
                         if ((m_DataGridView[iTab][1 + o, 9].Value != null) && ushort.TryParse(m_DataGridView[iTab][1 + o, 9].Value.ToString(), out num11))
                         {
-                            this.vConvertTobyte(bReceive730, num11, (o * m_iRowEtherNet) + 3);
+                            this.vConvertTobyte(bReceive730, num11, (o * 15) + 3);
                         }
                         ushort num12;
                         if ((m_DataGridView[iTab][1 + o, m_iRowWordNumber].Value != null) && ushort.TryParse(m_DataGridView[iTab][1 + o, m_iRowWordNumber].Value.ToString(), out num12))
                         {
-                            this.vConvertTobyte(bReceive730, num12, (o * m_iRowEtherNet) + 4);
+                            this.vConvertTobyte(bReceive730, num12, (o * 15) + 4);
                         }
                         // A relay station and a reserved station are mutually exclusive flags. A
                         // normal station clears both, and an unknown role text leaves both
@@ -374,18 +374,18 @@ namespace SWL31_UT
                         {
                             if (this.m_DataGridView[iTab][1 + o, 8].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION"))
                             {
-                                this.vConvertTobyte(bReceive730, 1, (o * m_iRowEtherNet) + 5);
-                                this.vConvertTobyte(bReceive730, 0, (o * m_iRowEtherNet) + m_iRowOutputErec);
+                                this.vConvertTobyte(bReceive730, 1, (o * 15) + 5);
+                                this.vConvertTobyte(bReceive730, 0, (o * 15) + 11);
                             }
                             else if (this.m_DataGridView[iTab][1 + o, 8].Value.ToString() == ResourcesDat.Instance.GetResource("RESERVED_STATION"))
                             {
-                                this.vConvertTobyte(bReceive730, 0, (o * m_iRowEtherNet) + 5);
-                                this.vConvertTobyte(bReceive730, 1, (o * m_iRowEtherNet) + m_iRowOutputErec);
+                                this.vConvertTobyte(bReceive730, 0, (o * 15) + 5);
+                                this.vConvertTobyte(bReceive730, 1, (o * 15) + 11);
                             }
                             else if (this.m_DataGridView[iTab][1 + o, 8].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION"))
                             {
-                                this.vConvertTobyte(bReceive730, 0, (o * m_iRowEtherNet) + 5);
-                                this.vConvertTobyte(bReceive730, 0, (o * m_iRowEtherNet) + m_iRowOutputErec);
+                                this.vConvertTobyte(bReceive730, 0, (o * 15) + 5);
+                                this.vConvertTobyte(bReceive730, 0, (o * 15) + 11);
                             }
                         }
                     }
@@ -402,10 +402,10 @@ namespace SWL31_UT
                             numArray4[1] = Convert.ToUInt16(str3.Substring(4, 4), 0x10);
                             numArray4[2] = Convert.ToUInt16(str3.Substring(8, 4), 0x10);
                             numArray4[3] = Convert.ToUInt16(str3.Substring(12, 4), 0x10);
-                            this.vConvertTobyte(bReceive730, numArray4[0], (o * m_iRowEtherNet) + 1);
-                            this.vConvertTobyte(bReceive730, numArray4[1], (o * m_iRowEtherNet) + 2);
-                            this.vConvertTobyte(bReceive730, numArray4[2], (o * m_iRowEtherNet) + 13);
-                            this.vConvertTobyte(bReceive730, numArray4[3], (o * m_iRowEtherNet) + 14);
+                            this.vConvertTobyte(bReceive730, numArray4[0], (o * 15) + 1);
+                            this.vConvertTobyte(bReceive730, numArray4[1], (o * 15) + 2);
+                            this.vConvertTobyte(bReceive730, numArray4[2], (o * 15) + 13);
+                            this.vConvertTobyte(bReceive730, numArray4[3], (o * 15) + 14);
                         }
                         catch
                         {
@@ -413,7 +413,7 @@ namespace SWL31_UT
                     }
                     // The per-child value is read back after merging so the form's copy matches
                     // what is about to be sent.
-                    this.m_usP2nn_rT[iTab, o] = uiConvertToUShort(bReceive730, (o * m_iRowEtherNet) + 12);
+                    this.m_usP2nn_rT[iTab, o] = uiConvertToUShort(bReceive730, (o * 15) + 12);
                 }
                 this.m_usP398[iTab] = uiConvertToUShort(bReceive730, 0x5ce);
                 bReceive730[1] = 0x57;
@@ -476,23 +476,23 @@ namespace SWL31_UT
                 try
                 {
                     ushort num19 = Convert.ToUInt16(this.m_strRequestUnitNumber[iTab], 0x10);
-                    this.vConvertTobyte(bReceiveHash, num19, m_iRowWordNumber);
+                    this.vConvertTobyte(bReceiveHash, num19, 10);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    ushort num20 = Convert.ToUInt16(this.m_strCPUManageTimer[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num20, m_iRowOutputErec);
+                    ushort num20 = Convert.ToUInt16(this.m_strCPUManageTimer[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num20, 11);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    ushort num21 = Convert.ToUInt16(this.m_strEthernetTimeOut[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num21, m_iRowChildType);
+                    ushort num21 = Convert.ToUInt16(this.m_strEthernetTimeOut[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num21, 21);
                 }
                 catch
                 {
@@ -502,14 +502,14 @@ namespace SWL31_UT
                 ushort num22 = 0;
                 try
                 {
-                    num22 = Convert.ToUInt16(this.m_strProtocol[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num22, m_iRowTempOffset);
+                    num22 = Convert.ToUInt16(this.m_strProtocol[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num22, 22);
                 }
                 catch
                 {
                 }
                 // The protocol value decides how the bit device numbers are parsed. Kind "L"
-                // stores code 2, kind "D" stores m_iRowWordNumber, and any other kind stores 0.
+                // stores code 2, kind "D" stores 10, and any other kind stores 0.
                 if (2 == num22)
                 {
                     string str4 = this.m_strBitInputKind[iTab];
@@ -527,7 +527,7 @@ namespace SWL31_UT
                     }
                     else if (str4 == "D")
                     {
-                        this.vConvertTobyte(bReceiveHash, m_iRowWordNumber, 12);
+                        this.vConvertTobyte(bReceiveHash, 10, 12);
                         try
                         {
                             ushort num24 = Convert.ToUInt16(this.m_strBitInputNo[iTab], 0x10);
@@ -564,7 +564,7 @@ namespace SWL31_UT
                     }
                     else if (str4 == "D")
                     {
-                        this.vConvertTobyte(bReceiveHash, m_iRowWordNumber, 14);
+                        this.vConvertTobyte(bReceiveHash, 10, 14);
                         try
                         {
                             ushort num26 = Convert.ToUInt16(this.m_strBitOutputNo[iTab], 0x10);
@@ -595,7 +595,7 @@ namespace SWL31_UT
                         this.vConvertTobyte(bReceiveHash, 2, 12);
                         try
                         {
-                            ushort num30 = Convert.ToUInt16(this.m_strBitInputNo[iTab], m_iRowWordNumber);
+                            ushort num30 = Convert.ToUInt16(this.m_strBitInputNo[iTab], 10);
                             this.vConvertTobyte(bReceiveHash, num30, 13);
                         }
                         catch
@@ -604,10 +604,10 @@ namespace SWL31_UT
                     }
                     else if (str5 == "D")
                     {
-                        this.vConvertTobyte(bReceiveHash, m_iRowWordNumber, 12);
+                        this.vConvertTobyte(bReceiveHash, 10, 12);
                         try
                         {
-                            ushort num29 = Convert.ToUInt16(this.m_strBitInputNo[iTab], m_iRowWordNumber);
+                            ushort num29 = Convert.ToUInt16(this.m_strBitInputNo[iTab], 10);
                             this.vConvertTobyte(bReceiveHash, num29, 13);
                         }
                         catch
@@ -632,7 +632,7 @@ namespace SWL31_UT
                         this.vConvertTobyte(bReceiveHash, 2, 14);
                         try
                         {
-                            ushort num33 = Convert.ToUInt16(this.m_strBitOutputNo[iTab], m_iRowWordNumber);
+                            ushort num33 = Convert.ToUInt16(this.m_strBitOutputNo[iTab], 10);
                             this.vConvertTobyte(bReceiveHash, num33, 15);
                         }
                         catch
@@ -641,10 +641,10 @@ namespace SWL31_UT
                     }
                     else if (str5 == "D")
                     {
-                        this.vConvertTobyte(bReceiveHash, m_iRowWordNumber, 14);
+                        this.vConvertTobyte(bReceiveHash, 10, 14);
                         try
                         {
-                            ushort num32 = Convert.ToUInt16(this.m_strBitOutputNo[iTab], m_iRowWordNumber);
+                            ushort num32 = Convert.ToUInt16(this.m_strBitOutputNo[iTab], 10);
                             this.vConvertTobyte(bReceiveHash, num32, 15);
                         }
                         catch
@@ -666,40 +666,40 @@ namespace SWL31_UT
                 }
                 try
                 {
-                    ushort num35 = Convert.ToUInt16(this.m_strWordInputNo[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num35, m_iRowPurseCount);
+                    ushort num35 = Convert.ToUInt16(this.m_strWordInputNo[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num35, 17);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    ushort num36 = Convert.ToUInt16(this.m_strWordOutputNo[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num36, m_iRowIncNumber);
+                    ushort num36 = Convert.ToUInt16(this.m_strWordOutputNo[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num36, 19);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    ushort num37 = Convert.ToUInt16(this.m_strRouteOutputNo[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num37, m_iRowOffset3);
+                    ushort num37 = Convert.ToUInt16(this.m_strRouteOutputNo[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num37, 24);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    ushort num38 = Convert.ToUInt16(this.m_strSystemRegionOutputNo[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num38, m_iRowNumber);
+                    ushort num38 = Convert.ToUInt16(this.m_strSystemRegionOutputNo[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num38, 28);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    ushort num39 = Convert.ToUInt16(this.m_strSystemRegionInputNo[iTab], m_iRowWordNumber);
-                    this.vConvertTobyte(bReceiveHash, num39, m_iRowIODelay);
+                    ushort num39 = Convert.ToUInt16(this.m_strSystemRegionInputNo[iTab], 10);
+                    this.vConvertTobyte(bReceiveHash, num39, 26);
                 }
                 catch
                 {

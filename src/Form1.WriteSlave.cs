@@ -23,20 +23,7 @@ namespace SWL31_UT
         {
             bool bFlag = false;      // 戻り値
             string strTempBefore = "";
-            const int iRowErrorData = 12;
-            const int iRowErrorOutput = 13;
-            const int iRowErrorTimeout = 14;
-            const int iRowEtherNet = 15;
-            const int iRowPurseCount = 17;
-            const int iRowGPS_Set = 18;
-            const int iRowSendInterval = 20;
-            const int iRowChildType = 21;
-            const int iRowTempOffset = 22;
-            const int iRowHumidOffset = 23;
-            const int iRowIncNumber = 19;
-            const byte offset3 = 24;
-            const byte offset4 = 25;
-            ushort[] usP150 = new ushort[m_iRowNumber];
+            ushort[] usP150 = new ushort[28];
             ushort[] usP160 = new ushort[153];
             ushort[] usP170 = new ushort[8];
             byte[] usP200Array = new byte[m_iMaxWordNumber];
@@ -46,10 +33,10 @@ namespace SWL31_UT
             byte[] bInit_p200 = new byte[] { 0x02, 0x52, 0x45, 0x45, 0x50, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
             // Each receive buffer is sized as the header count plus the payload: four characters
             // per ushort word for the 150, 160 and 170 blocks, two per byte for block 200.
-            byte[] rBuff150 = new byte[iRowErrorData + usP150.Length * 4];
-            byte[] rBuff160 = new byte[iRowErrorData + usP160.Length * 4];
-            byte[] rBuff170 = new byte[iRowErrorData + usP170.Length * 4];
-            byte[] rBuff200 = new byte[iRowErrorData + usP200Array.Length * 2];
+            byte[] rBuff150 = new byte[12 + usP150.Length * 4];
+            byte[] rBuff160 = new byte[12 + usP160.Length * 4];
+            byte[] rBuff170 = new byte[12 + usP170.Length * 4];
+            byte[] rBuff200 = new byte[12 + usP200Array.Length * 2];
             byte[] CommandChars = { 0x30, 0x31, 0x32, 0x33, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x41, 0x42, 0x43, 0x44, 0x45, 0x46 };
             int iP150Length = usP150.Length * 4;
             int iP160Length = usP160.Length * 4;
@@ -77,7 +64,7 @@ namespace SWL31_UT
 
             // The value at this offset is kept per tab and column before any field is overwritten,
             // so it records what the unit held.
-            m_usP199[iTab, iColumn] = uiConvertToUShort(rBuff150, iRowTempOffset);
+            m_usP199[iTab, iColumn] = uiConvertToUShort(rBuff150, 22);
             ushort resistor;
             // A cell that does not parse as a ushort leaves resistor at 0, and 0 is written at
             // offset 0.
@@ -85,7 +72,7 @@ namespace SWL31_UT
             vConvertTobyte(rBuff150, resistor, 0);
             ushort ui_GroupNo;
             // Group numbers above 15 are skipped and leave the unit's current value in place.
-            if ((ushort.TryParse(m_ComboBoxGroupNumber[iTab].Text, out ui_GroupNo)) && (ui_GroupNo <= iRowEtherNet))
+            if ((ushort.TryParse(m_ComboBoxGroupNumber[iTab].Text, out ui_GroupNo)) && (ui_GroupNo <= 15))
             {  // ｷﾞﾙｰﾌﾟ番号
                 vConvertTobyte(rBuff150, ui_GroupNo, 4);
 
@@ -130,46 +117,46 @@ namespace SWL31_UT
 
             // Each error-data label maps to a code 0 to 3 at offset 16; an unmatched label leaves
             // it unchanged.
-            if (m_DataGridView[iTab][iColumn, iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
+            if (m_DataGridView[iTab][iColumn, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
             {
                 vConvertTobyte(rBuff150, 0, 16);
             }
-            else if (m_DataGridView[iTab][iColumn, iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE"))
+            else if (m_DataGridView[iTab][iColumn, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE"))
             {
                 vConvertTobyte(rBuff150, 1, 16);
             }
-            else if (m_DataGridView[iTab][iColumn, iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("BIT_CLEAR_WORD_HOLD"))
+            else if (m_DataGridView[iTab][iColumn, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("BIT_CLEAR_WORD_HOLD"))
             {
                 vConvertTobyte(rBuff150, 2, 16);
             }
-            else if (m_DataGridView[iTab][iColumn, iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("WORD_CLEAR_BIT_HOLD"))
+            else if (m_DataGridView[iTab][iColumn, m_iRowErrorData].Value.ToString() == ResourcesDat.Instance.GetResource("WORD_CLEAR_BIT_HOLD"))
             {
                 vConvertTobyte(rBuff150, 3, 16);
             }
             double d_GroupNo;
             // The timeout is stored in tenths of a second, so 2.5 s becomes 25; values whose
             // scaled result exceeds 9999 are not written.
-            if (double.TryParse(m_DataGridView[iTab][iColumn, iRowErrorTimeout].Value.ToString(), out d_GroupNo))
+            if (double.TryParse(m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value.ToString(), out d_GroupNo))
             {                // エラー監視タイムアウト時間（Sec）
                 d_GroupNo *= 10;
                 ushort us_ErrorTimeout = (ushort)d_GroupNo;
                 if (us_ErrorTimeout <= 9999)
                 {
-                    vConvertTobyte(rBuff150, us_ErrorTimeout, iRowPurseCount);
+                    vConvertTobyte(rBuff150, us_ErrorTimeout, 17);
                 }
             }
             // These characters are read from the buffer before the error-output, station, pulse
             // and count fields below overwrite some of the same offsets, so the identity string
             // reflects what the unit sent.
             string[] strP150D1 = new string[] {
-                    ((char)rBuff150[iRowGPS_Set]).ToString(),
-                    ((char)rBuff150[iRowIncNumber]).ToString(),
-                    ((char)rBuff150[iRowSendInterval]).ToString(),
-                    ((char)rBuff150[iRowChildType]).ToString(),
-                    ((char)rBuff150[iRowTempOffset]).ToString(),
-                    ((char)rBuff150[iRowHumidOffset]).ToString(),
-                    ((char)rBuff150[offset3]).ToString(),
-                    ((char)rBuff150[offset4]).ToString(),
+                    ((char)rBuff150[18]).ToString(),
+                    ((char)rBuff150[19]).ToString(),
+                    ((char)rBuff150[20]).ToString(),
+                    ((char)rBuff150[21]).ToString(),
+                    ((char)rBuff150[22]).ToString(),
+                    ((char)rBuff150[23]).ToString(),
+                    ((char)rBuff150[24]).ToString(),
+                    ((char)rBuff150[25]).ToString(),
                     ((char)rBuff150[30]).ToString(),
                     ((char)rBuff150[31]).ToString(),
                     ((char)rBuff150[32]).ToString(),
@@ -225,49 +212,49 @@ namespace SWL31_UT
                 m_bPatchFlag = true;        // パッチダウンローダー呼び出しフラグON
                 bFlag = false;
             }
-            // Offset 18 carries the error-output condition here despite the constant's name; an
-            // unmatched label keeps the unit's value.
-            if (m_DataGridView[iTab][iColumn, iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL"))
+            // Offset 18 carries the error-output condition; an unmatched label keeps the unit's
+            // value.
+            if (m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL"))
             {// エラー出力条件
-                vConvertTobyte(rBuff150, 0, iRowGPS_Set);
+                vConvertTobyte(rBuff150, 0, 18);
             }
-            else if (m_DataGridView[iTab][iColumn, iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT"))
+            else if (m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT"))
             {
-                vConvertTobyte(rBuff150, 1, iRowGPS_Set);
+                vConvertTobyte(rBuff150, 1, 18);
             }
-            else if (m_DataGridView[iTab][iColumn, iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT"))
+            else if (m_DataGridView[iTab][iColumn, m_iRowErrorOutput].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT"))
             {
-                vConvertTobyte(rBuff150, 2, iRowGPS_Set);
+                vConvertTobyte(rBuff150, 2, 18);
             }
             // Offset 19 carries the station type; an unmatched label keeps the unit's value.
             if (m_DataGridView[iTab][iColumn, 8].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION"))
             {
-                vConvertTobyte(rBuff150, 0, iRowIncNumber);
+                vConvertTobyte(rBuff150, 0, 19);
             }
             else if (m_DataGridView[iTab][iColumn, 8].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION"))
             {
-                vConvertTobyte(rBuff150, 1, iRowIncNumber);
+                vConvertTobyte(rBuff150, 1, 19);
             }           
             
             // This value is overwritten straight away by the switch below, which decides what is
             // written at offset 20.
-            vConvertTobyte(rBuff150, m_bEnablePurseCount[iTab, iColumn] ? (ushort)1 : (ushort)0, iRowSendInterval);
+            vConvertTobyte(rBuff150, m_bEnablePurseCount[iTab, iColumn] ? (ushort)1 : (ushort)0, 20);
             switch (m_strConfigPurseCount[iTab, iColumn])
             {
                 case "1":
-                    vConvertTobyte(rBuff150, 1, iRowSendInterval);
+                    vConvertTobyte(rBuff150, 1, 20);
                     break;
                 case "2":
-                    vConvertTobyte(rBuff150, 2, iRowSendInterval);
+                    vConvertTobyte(rBuff150, 2, 20);
                     break;
                 default:
-                    vConvertTobyte(rBuff150, 0, iRowSendInterval);
+                    vConvertTobyte(rBuff150, 0, 20);
                     break;
             }
             // Convert.ToUInt16 throws on text that is not a number in range, which escapes before
             // anything is written.
-            vConvertTobyte(rBuff150, Convert.ToUInt16(m_strCountColumn[iTab, iColumn]), iRowChildType);
-            vConvertTobyte(rBuff150, Convert.ToUInt16(m_strCountColumn2[iTab, iColumn]), iRowHumidOffset);
+            vConvertTobyte(rBuff150, Convert.ToUInt16(m_strCountColumn[iTab, iColumn]), 21);
+            vConvertTobyte(rBuff150, Convert.ToUInt16(m_strCountColumn2[iTab, iColumn]), 23);
 
             // Each 32-bit initial count is split into a low and a high 16-bit word, so 70000 is
             // written as 4464 and then 1.
@@ -288,40 +275,40 @@ namespace SWL31_UT
                 // fields are still written from the detail arrays.
                 if (increasedCount <= i)
                 {
-                    vConvertTobyte(rBuff160, 0, i * iRowIncNumber);
+                    vConvertTobyte(rBuff160, 0, i * 19);
                 }
                 else
                 {
                     if (m_strIncreaseDetail[iTab, iColumn, i, 0] == ResourcesDat.Instance.GetResource("AD4_POINT_UNIT"))
                     {
-                        vConvertTobyte(rBuff160, m_iRowOutputErec, i * iRowIncNumber);
+                        vConvertTobyte(rBuff160, 11, i * 19);
                     }
                     else
                     {
-                        vConvertTobyte(rBuff160, 0x01, i * iRowIncNumber);
+                        vConvertTobyte(rBuff160, 0x01, i * 19);
                     }
                 }
 
                 if (m_strIncreaseDetail[iTab, iColumn, i, 1] == ResourcesDat.Instance.GetResource("RESERVED_STATION"))
                 {
-                    vConvertTobyte(rBuff160, 0x01, i * iRowIncNumber + 1);
+                    vConvertTobyte(rBuff160, 0x01, i * 19 + 1);
                 }
                 else
                 {
-                    vConvertTobyte(rBuff160, 0, i * iRowIncNumber + 1);
+                    vConvertTobyte(rBuff160, 0, i * 19 + 1);
                 }
 
                 if (m_strIncreaseDetail[iTab, iColumn, i, 2] == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
                 {
-                    vConvertTobyte(rBuff160, 0, i * iRowIncNumber + 2);
+                    vConvertTobyte(rBuff160, 0, i * 19 + 2);
                 }
                 else if (m_strIncreaseDetail[iTab, iColumn, i, 2] == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE"))
                 {
-                    vConvertTobyte(rBuff160, 1, i * iRowIncNumber + 2);
+                    vConvertTobyte(rBuff160, 1, i * 19 + 2);
                 }
                 else
                 {
-                    vConvertTobyte(rBuff160, 2, i * iRowIncNumber + 2);
+                    vConvertTobyte(rBuff160, 2, i * 19 + 2);
                 }
 
                 // Channel j of slot i starts at word i*19 + 3 + j*4; for example slot 1, channel 2
@@ -331,61 +318,61 @@ namespace SWL31_UT
                     switch (m_strADSetting[iTab, iColumn, i, j, 0])
                     {
                         case "ON":
-                            vConvertTobyte(rBuff160, 1, i * iRowIncNumber + 3 + j * 4);
+                            vConvertTobyte(rBuff160, 1, i * 19 + 3 + j * 4);
                             break;
                         default:
-                            vConvertTobyte(rBuff160, 0, i * iRowIncNumber + 3 + j * 4);
+                            vConvertTobyte(rBuff160, 0, i * 19 + 3 + j * 4);
                             break;
                     }
 
                     if (m_strADSetting[iTab, iColumn, i, j, 1] == "0-5V")
                     {
-                        vConvertTobyte(rBuff160, 1, i * iRowIncNumber + 3 + j * 4 + 1);
+                        vConvertTobyte(rBuff160, 1, i * 19 + 3 + j * 4 + 1);
                     }
                     else if (m_strADSetting[iTab, iColumn, i, j, 1] == "1-5V")
                     {
-                        vConvertTobyte(rBuff160, 2, i * iRowIncNumber + 3 + j * 4 + 1);
+                        vConvertTobyte(rBuff160, 2, i * 19 + 3 + j * 4 + 1);
                     }
                     else if (m_strADSetting[iTab, iColumn, i, j, 1] == "0-20mA")
                     {
-                        vConvertTobyte(rBuff160, 3, i * iRowIncNumber + 3 + j * 4 + 1);
+                        vConvertTobyte(rBuff160, 3, i * 19 + 3 + j * 4 + 1);
                     }
                     else if (m_strADSetting[iTab, iColumn, i, j, 1] == "4-20mA")
                     {
-                        vConvertTobyte(rBuff160, 4, i * iRowIncNumber + 3 + j * 4 + 1);
+                        vConvertTobyte(rBuff160, 4, i * 19 + 3 + j * 4 + 1);
                     }
                     else if (m_strADSetting[iTab, iColumn, i, j, 1] == ResourcesDat.Instance.GetResource("USER_RANGE1"))
                     {
-                        vConvertTobyte(rBuff160, 5, i * iRowIncNumber + 3 + j * 4 + 1);
+                        vConvertTobyte(rBuff160, 5, i * 19 + 3 + j * 4 + 1);
                     }
                     else if (m_strADSetting[iTab, iColumn, i, j, 1] == ResourcesDat.Instance.GetResource("USER_RANGE2"))
                     {
-                        vConvertTobyte(rBuff160, 6, i * iRowIncNumber + 3 + j * 4 + 1);
+                        vConvertTobyte(rBuff160, 6, i * 19 + 3 + j * 4 + 1);
                     }
                     else
                     {
-                        vConvertTobyte(rBuff160, 0, i * iRowIncNumber + 3 + j * 4 + 1);
+                        vConvertTobyte(rBuff160, 0, i * 19 + 3 + j * 4 + 1);
                     }
 
                     if (m_strADSetting[iTab, iColumn, i, j, 2] == ResourcesDat.Instance.GetResource("NUMBER_OF_TIMES_AVERAGE"))
                     {
-                        vConvertTobyte(rBuff160, 1, i * iRowIncNumber + 3 + j * 4 + 2);
+                        vConvertTobyte(rBuff160, 1, i * 19 + 3 + j * 4 + 2);
                     }
                     else if (m_strADSetting[iTab, iColumn, i, j, 2] == ResourcesDat.Instance.GetResource("TIME_AVERAGE"))
                     {
-                        vConvertTobyte(rBuff160, 2, i * iRowIncNumber + 3 + j * 4 + 2);
+                        vConvertTobyte(rBuff160, 2, i * 19 + 3 + j * 4 + 2);
                     }
                     else if (m_strADSetting[iTab, iColumn, i, j, 2] == ResourcesDat.Instance.GetResource("MOVING_AVERAGE"))
                     {
-                        vConvertTobyte(rBuff160, 3, i * iRowIncNumber + 3 + j * 4 + 2);
+                        vConvertTobyte(rBuff160, 3, i * 19 + 3 + j * 4 + 2);
                     }
                     else
                     {
-                        vConvertTobyte(rBuff160, 0, i * iRowIncNumber + 3 + j * 4 + 2);
+                        vConvertTobyte(rBuff160, 0, i * 19 + 3 + j * 4 + 2);
                     }
 
                     ushort averageTimes = Convert.ToUInt16(m_strADSetting[iTab, iColumn, i, j, 3]);
-                    vConvertTobyte(rBuff160, averageTimes, i * iRowIncNumber + 3 + j * 4 + 3);
+                    vConvertTobyte(rBuff160, averageTimes, i * 19 + 3 + j * 4 + 3);
                 }
             }
             
@@ -396,7 +383,7 @@ namespace SWL31_UT
             {
 
                 rBuff150[1] = 0x57;
-                // For block 150 the length is m_iRowNumber*4, sent most significant digit first.
+                // For block 150 the length is 28*4, sent most significant digit first.
                 rBuff150[6] = CommandChars[(iP150Length >> 12) & 0x000F];
                 rBuff150[7] = CommandChars[(iP150Length >> 8) & 0x000F];
                 rBuff150[8] = CommandChars[(iP150Length >> 4) & 0x000F];

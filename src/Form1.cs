@@ -1056,17 +1056,17 @@ namespace SWL31_UT
                                                 m_ConstString_SC05,
                                                 m_ConstString_WRITTEN_TIME,
                                                 "" };
-            // This array is sized by m_iRowErrorData, and the loop that hides the buttons walks
+            // This array holds the twelve radio buttons, and the loop that hides the buttons walks
             // every slot. Every slot must be assigned a RadioButton before that loop runs, because
             // an unassigned slot is null and reading Visible on it throws.
-            m_radioButtonArray = new RadioButton[1, m_iRowErrorData];
+            m_radioButtonArray = new RadioButton[1, 12];
             m_DialogCommonTitle = ResourcesDat.Instance.GetResource("SWL90_UTILITY");
 
             // Variable Initialize
             m_bSelectedDevice = new bool[1, m_iMaxChildNumber];
             // This has the same shape as m_radioButtonArray, so one [port, row] pair addresses
             // both arrays.
-            m_radioButtonIndex = new int[1, m_iRowErrorData];
+            m_radioButtonIndex = new int[1, 12];
 
             // Each address is held as four separate octet strings, one per element. For example,
             // [row, 0..3] gives "192","168","10","2". All five rows start with the same default.
@@ -1281,11 +1281,10 @@ namespace SWL31_UT
             m_radioButtonArray[0, 7] = radioButton8;
             m_radioButtonArray[0, 8] = radioButton9;
             m_radioButtonArray[0, 9] = radioButton10;
-            // The slots for m_iRowWordNumber and m_iRowOutputErec must each be below
-            // m_iRowErrorData. Together with slots 0 to 9 they must cover every slot of the array,
-            // or the hide loop meets a null entry.
-            m_radioButtonArray[0, m_iRowWordNumber] = radioButton11;
-            m_radioButtonArray[0, m_iRowOutputErec] = radioButton12;
+            // Together with slots 0 to 9 these must cover every slot of the array, or the hide loop
+            // meets a null entry.
+            m_radioButtonArray[0, 10] = radioButton11;
+            m_radioButtonArray[0, 11] = radioButton12;
             m_labelCommToporogy[0] = label9;
 
             // The bound of 1 matches the first dimension of the per-port arrays. If more ports are

@@ -132,17 +132,17 @@ namespace SWL31_UT
                 m_numericUpDownConnectCount[i].Maximum = 99;
                 m_numericUpDownConnectCount[i].Minimum = 0;
                 m_numericUpDownConnectCount[i].DecimalPlaces = 0;
-                m_numericUpDownTemparatureOffset[i].Maximum = (decimal)99.99;
-                m_numericUpDownTemparatureOffset[i].Minimum = -(decimal)99.99;
+                m_numericUpDownTemparatureOffset[i].Maximum = 99.99m;
+                m_numericUpDownTemparatureOffset[i].Minimum = -99.99m;
                 m_numericUpDownTemparatureOffset[i].DecimalPlaces = 2;
-                m_numericUpDownHumidityOffset[i].Maximum = (decimal)99.99;
-                m_numericUpDownHumidityOffset[i].Minimum = -(decimal)99.99;
+                m_numericUpDownHumidityOffset[i].Maximum = 99.99m;
+                m_numericUpDownHumidityOffset[i].Minimum = -99.99m;
                 m_numericUpDownHumidityOffset[i].DecimalPlaces = 2;
-                m_numericUpDownRouterTemparatureOffset[i].Maximum = (decimal)99.99;
-                m_numericUpDownRouterTemparatureOffset[i].Minimum = -(decimal)99.99;
+                m_numericUpDownRouterTemparatureOffset[i].Maximum = 99.99m;
+                m_numericUpDownRouterTemparatureOffset[i].Minimum = -99.99m;
                 m_numericUpDownRouterTemparatureOffset[i].DecimalPlaces = 2;
-                m_numericUpDownRouterHumidityOffset[i].Maximum = (decimal)99.99;
-                m_numericUpDownRouterHumidityOffset[i].Minimum = -(decimal)99.99;
+                m_numericUpDownRouterHumidityOffset[i].Maximum = 99.99m;
+                m_numericUpDownRouterHumidityOffset[i].Minimum = -99.99m;
                 m_numericUpDownRouterHumidityOffset[i].DecimalPlaces = 2;
 
                 m_numericUpDownTemparatureOffset[i].Value = 0;

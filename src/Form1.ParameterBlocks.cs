@@ -7,7 +7,7 @@ namespace SWL31_UT
 
     public partial class Form1 : Form
     {
-        private ushort[] usGetUtilityP200(int iDammy)
+        private ushort[] usGetUtilityP200(int iDummy)
         {
             // Builds the P200 block for the current tab: 64 stations with 15 words each, for 960
             // words in use. Station i starts at word i * 15 and reads grid row i + 1. For example,
@@ -89,7 +89,7 @@ namespace SWL31_UT
             return usData;
         }
 
-        private ushort[] usGetUtilityP400(int iDammy)
+        private ushort[] usGetUtilityP400(int iDummy)
         {
             // Builds the P400 block for the current tab. Every field is parsed on its own, and a
             // field that fails to parse is silently left at 0. Port, network, PC, request I/O and
@@ -639,43 +639,43 @@ namespace SWL31_UT
             // the last byte is a placeholder that usGetParameter overwrites with the b_crc_cal
             // result. The bytes in between choose the block. Parent and child requests differ only
             // at offset 5.
-            byte[] bCommand = new byte[] { 2, 0x52, 80, 0x31, 0x30, 80, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x50, 0x31, 0x30, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             return this.usGetParameter(bCommand);
         }
 
         private ushort[] usGetTargetP200Parent(int iChild)
         {
-            byte[] bCommand = new byte[] { 2, 0x52, 80, 50, 0x30, 80, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x50, 0x32, 0x30, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             return this.usGetParameter(bCommand);
         }
 
         private ushort[] usGetTargetP400Parent(int iChild)
         {
-            byte[] bCommand = new byte[] { 2, 0x52, 80, 0x34, 0x30, 80, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x50, 0x34, 0x30, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             return this.usGetParameter(bCommand);
         }
 
         private ushort[] usGetTargetScParent(int iChild)
         {
-            byte[] bCommand = new byte[] { 2, 0x52, 0x53, 0x43, 0x20, 80, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x53, 0x43, 0x20, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             return this.usGetParameter(bCommand);
         }
 
         private ushort[] usGetTargetP100Child(int iChild)
         {
-            byte[] bCommand = new byte[] { 2, 0x52, 80, 0x31, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x50, 0x31, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             return this.usGetParameter(bCommand);
         }
 
         private ushort[] usGetTargetP200Child(int iChild)
         {
-            byte[] bCommand = new byte[] { 2, 0x52, 80, 50, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x50, 0x32, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             return this.usGetParameter(bCommand);
         }
 
         private ushort[] usGetTargetP500Child(int iChild)
         {
-            byte[] bCommand = new byte[] { 2, 0x52, 80, 0x35, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x50, 0x35, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             return this.usGetParameter(bCommand);
         }
 
@@ -740,7 +740,7 @@ namespace SWL31_UT
         private byte[] bGetTargetPL(int iChild)
         {
             byte[] bResult = null;
-            byte[] bCommand = new byte[] { 2, 0x52, 0x45, 0x45, 80, 80, 0x30, 0x30, 0x30, 0x30, 3, 0 };
+            byte[] bCommand = new byte[] { STX, 0x52, 0x45, 0x45, 0x50, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
             byte[] bReceive = new byte[0x3000];
             int selectedIndex = this.tabControl1.SelectedIndex;
             bCommand[bCommand.Length - 1] = this.b_crc_cal(bCommand.Length, bCommand);

@@ -315,10 +315,10 @@ public partial class Form1 : Form
         ushort[] sc = new ushort[17];
         // The last byte of each command is a placeholder that is overwritten below with the
         // b_crc_cal result, so it must stay the final element.
-        byte[] commandP10 = new byte[] { 2, 82, 80, 49, 48, 80, 48, 48, 48, 48, 3, 0 };
-        byte[] commandP20 = new byte[] { 2, 82, 80, 50, 48, 80, 48, 48, 48, 48, 3, 0 };
-        byte[] commandP40 = new byte[] { 2, 82, 80, 52, 48, 80, 48, 48, 48, 48, 3, 0 };
-        byte[] commandSC = new byte[] { 2, 82, 83, 67, 32, 80, 48, 48, 48, 48, 3, 0 };
+        byte[] commandP10 = new byte[] { STX, 0x52, 0x50, 0x31, 0x30, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
+        byte[] commandP20 = new byte[] { STX, 0x52, 0x50, 0x32, 0x30, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
+        byte[] commandP40 = new byte[] { STX, 0x52, 0x50, 0x34, 0x30, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
+        byte[] commandSC = new byte[] { STX, 0x52, 0x53, 0x43, 0x20, 0x50, 0x30, 0x30, 0x30, 0x30, ETX, 0 };
 
         string[] outputPower = new string[]
         {

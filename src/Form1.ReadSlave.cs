@@ -25,7 +25,7 @@ namespace SWL31_UT
             Byte[] bASSET = new Byte[920];
 
             Byte[] bChildCommandRP100 = new Byte[]{
-            (Byte)0x02,  //STX
+            STX,
             (Byte)0x52,  //R
             (Byte)0x50,  //P
             (Byte)0x31,  //1
@@ -35,11 +35,11 @@ namespace SWL31_UT
             (Byte)0x30,  //0
             (Byte)0x30,  //0
             (Byte)0x30,  //0
-            (Byte)0x03,  //ETX
+            ETX,
             (Byte)0x00,  //BCC
             };
             Byte[] bChildCommandEP100 = new Byte[]{
-            (Byte)0x02,  //STX
+            STX,
             (Byte)0x52,  //R
             (Byte)0x50,  //P
             (Byte)0x35,  //5
@@ -49,11 +49,11 @@ namespace SWL31_UT
             (Byte)0x30,  //0
             (Byte)0x30,  //0
             (Byte)0x30,  //0
-            (Byte)0x03,  //ETX
+            ETX,
             (Byte)0x00,  //BCC
             };
             Byte[] bChildCommandRSC00 = new Byte[]{
-            (Byte)0x02,  //STX
+            STX,
             (Byte)0x52,  //R
             (Byte)0x53,  //S
             (Byte)0x43,  //C
@@ -63,11 +63,11 @@ namespace SWL31_UT
             (Byte)0x30,  //0
             (Byte)0x30,  //0
             (Byte)0x30,  //0
-            (Byte)0x03,  //ETX
+            ETX,
             (Byte)0x00,  //BCC
             };
             Byte[] bChildCommandRERP100 = new Byte[]{
-            (Byte)0x02,  //STX
+            STX,
             (Byte)0x52,  //R
             (Byte)0x45,  //E
             (Byte)0x45,  //E
@@ -77,11 +77,11 @@ namespace SWL31_UT
             (Byte)0x30,  //0
             (Byte)0x30,  //0
             (Byte)0x30,  //0
-            (Byte)0x03,  //ETX
+            ETX,
             (Byte)0x00  //BCC
             };
             Byte[] bChildCommandRPEN0 = new Byte[]{
-            (Byte)0x02,  //STX
+            STX,
             (Byte)0x52,  //R
             (Byte)0x50,  //P
             (Byte)0x45,  //E
@@ -91,7 +91,7 @@ namespace SWL31_UT
             (Byte)0x30,  //0
             (Byte)0x30,  //0
             (Byte)0x30,  //0
-            (Byte)0x03,  //ETX
+            ETX,
             (Byte)0x00  //BCC
             };
             string[] strErrorTimeout = new string[]{

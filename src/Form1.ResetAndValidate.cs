@@ -251,7 +251,7 @@ namespace SWL31_UT
             DataGridViewCell cellUR = m_DataGridView[tabControl1.SelectedIndex][m_iOldSelectedRow, cell.OwningRow.Index];
             // True when the cell's column equals m_iOldSelectedRow. The cell looked up in the line
             // above does not affect the result.
-            return (m_iOldSelectedRow == cell.ColumnIndex) ? true : false;
+            return m_iOldSelectedRow == cell.ColumnIndex;
         }
         private void vSetSelectedDevice(int iColumn)
         {

@@ -314,7 +314,7 @@ namespace SWL31_UT
 													sw.Write(strForCsv(m_strSelfIPAddress[iSheet, ecount - ENUM_PARAMETER.ENUM_P122_iP1])); break;
 
 												case ENUM_PARAMETER.ENUM_P122_Pt:
-													sw.Write(strForCsv(m_strSelfPortNumber[iSheet].ToString())); break;
+													sw.Write(strForCsv(m_strSelfPortNumber[iSheet])); break;
 												case ENUM_PARAMETER.ENUM_P123_Sb1:
 												case ENUM_PARAMETER.ENUM_P123_Sb2:
 												case ENUM_PARAMETER.ENUM_P123_Sb3:
@@ -363,7 +363,7 @@ namespace SWL31_UT
 														// 20, iSiteNum would be 2. iParamRow would be ecount
 														// - 19, which is P39_Id1, the second row of the
 														// first block.
-														int iSiteNum = ((int)ecount - (int)ENUM_PARAMETER.ENUM_P38_Id) / 19 + 1;
+														int iSiteNum = (ecount - ENUM_PARAMETER.ENUM_P38_Id) / 19 + 1;
 														int iParamRow = (int)ecount - (iSiteNum - 1) * 19;
 
 														// Block offsets that match no case below are written
@@ -525,7 +525,7 @@ namespace SWL31_UT
 
                                                 default:
 
-													if( ((int)ENUM_PARAMETER.ENUM_P826_vEnb0 <= (int)ecount) && ((int)ecount <= (int)ENUM_PARAMETER.ENUM_P1009_vMin) )
+													if( (ENUM_PARAMETER.ENUM_P826_vEnb0 <= ecount) && (ecount <= ENUM_PARAMETER.ENUM_P1009_vMin) )
 													{
 														// The range from P826_vEnb0 to P1009_vMin is a run
 														// of blocks of 23 rows, one block per
@@ -534,7 +534,7 @@ namespace SWL31_UT
 														// P826_vEnb0 + 25, iSetupNum would be 1. iParamNum
 														// would be ecount - 23, which is P826_vEnb0 + 2, the
 														// P828_vCol0 case.
-														int iSetupNum = ((int)ecount - (int)ENUM_PARAMETER.ENUM_P826_vEnb0) / 23;
+														int iSetupNum = (ecount - ENUM_PARAMETER.ENUM_P826_vEnb0) / 23;
 														int iParamNum = (int)ecount - (iSetupNum)*23;
 
 														switch (iParamNum)
@@ -715,7 +715,7 @@ namespace SWL31_UT
 					// generic MESSAGE_14. In both cases the method returns false.
 					if (false == bMsgMask)
 					{
-						MessageBox.Show(e1.Message.ToString(), m_DialogCommonTitle, MessageBoxButtons.OK , MessageBoxIcon.Error);
+						MessageBox.Show(e1.Message, m_DialogCommonTitle, MessageBoxButtons.OK , MessageBoxIcon.Error);
 					}
 					else
 					{

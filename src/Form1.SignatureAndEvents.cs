@@ -165,7 +165,7 @@ namespace SWL31_UT
             // This seeks back from the end by the length of the format string. It assumes the
             // timestamp is the final text in the file and that each formatted character takes one
             // byte in shift_jis.
-            reader2.Seek(-m_strTimeStampFormatString.ToString().Length, SeekOrigin.End);
+            reader2.Seek(-m_strTimeStampFormatString.Length, SeekOrigin.End);
 
             // read using the reader like in a normal file  
             using (StreamReader sr = new StreamReader(reader2, Encoding.GetEncoding("shift_jis")))
@@ -277,7 +277,7 @@ namespace SWL31_UT
 
             if (bReuslt)
             {
-                for (int idx = 0; idx < strA.Length && bReuslt != false; idx++)
+                for (int idx = 0; idx < strA.Length && bReuslt; idx++)
                 {
                     // A null element in strA throws here.
                     if (strA[idx].CompareTo(strB[idx]) != 0)
@@ -330,7 +330,7 @@ namespace SWL31_UT
                     }
 
                     {
-                        if (checkBoxAutoSelect.Checked == true)
+                        if (checkBoxAutoSelect.Checked)
                         {
                             foreach (string strDev in strDevs)
                             {
@@ -604,7 +604,7 @@ namespace SWL31_UT
                 m_DataGridView[idx][iColumn, iRow].ReadOnly = m_strR4ML != strType;
                 m_DataGridView[idx][iColumn, iRow].ReadOnly ^= !bDgvReadOnly[idx3];
 
-                if (m_DataGridView[idx][iColumn, iRow].ReadOnly == true)
+                if (m_DataGridView[idx][iColumn, iRow].ReadOnly)
                 {
                     m_DataGridView[idx][iColumn, iRow].Style.BackColor = Color.LightGray;
                     m_DataGridView[idx][iColumn, iRow].Style.SelectionBackColor = Color.LightGray;
@@ -985,7 +985,7 @@ namespace SWL31_UT
 
             ushort[] selfIPs = new ushort[4];
             bool bResultIPvalue = true;
-            for (int idx = 0; (idx < selfIPs.Length) && (bResultIPvalue != false); idx++)
+            for (int idx = 0; (idx < selfIPs.Length) && bResultIPvalue; idx++)
             {
                 if (ushort.TryParse(m_strSelfIPAddress[iPortIndex, idx], out selfIPs[idx]))
                 {
@@ -1002,7 +1002,7 @@ namespace SWL31_UT
 
             // The IP octets are written only when all four parse and each is 255 or less.
             // Otherwise the words stay 0.
-            if (bResultIPvalue == true)
+            if (bResultIPvalue)
             {
 
                 usTemp[21] = selfIPs[0];
@@ -1019,7 +1019,7 @@ namespace SWL31_UT
 
             ushort[] subnetmasks = new ushort[4];
             bool bResultSSN = true;
-            for (int idx = 0; (idx < selfIPs.Length) && (bResultSSN != false); idx++)
+            for (int idx = 0; (idx < selfIPs.Length) && bResultSSN; idx++)
             {
                 if (ushort.TryParse(m_strSubnetMask[iPortIndex, idx], out subnetmasks[idx]))
                 {
@@ -1041,7 +1041,7 @@ namespace SWL31_UT
                 else { bResultSSN = false; }
             }
 
-            if (bResultSSN == true)
+            if (bResultSSN)
             {
                 usTemp[25] = subnetmasks[0];
                 usTemp[26] = subnetmasks[1];

@@ -27,10 +27,10 @@ namespace SWL31_UT
             ushort[] usP160 = new ushort[153];
             ushort[] usP170 = new ushort[8];
             byte[] usP200Array = new byte[m_iMaxWordNumber];
-            byte[] bInit_p150 = new byte[] { 0x02, 0x52, 0x50, 0x31, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
-            byte[] bInit_p160 = new byte[] { 0x02, 0x52, 0x50, 0x35, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
-            byte[] bInit_p170 = new byte[] { 0x02, 0x52, 0x53, 0x43, 0x20, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
-            byte[] bInit_p200 = new byte[] { 0x02, 0x52, 0x45, 0x45, 0x50, 0x43, 0x30, 0x30, 0x30, 0x30, 0x03, 0x00 };
+            byte[] bInit_p150 = new byte[] { STX, 0x52, 0x50, 0x31, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0x00 };
+            byte[] bInit_p160 = new byte[] { STX, 0x52, 0x50, 0x35, 0x30, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0x00 };
+            byte[] bInit_p170 = new byte[] { STX, 0x52, 0x53, 0x43, 0x20, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0x00 };
+            byte[] bInit_p200 = new byte[] { STX, 0x52, 0x45, 0x45, 0x50, 0x43, 0x30, 0x30, 0x30, 0x30, ETX, 0x00 };
             // Each receive buffer is sized as the header count plus the payload: four characters
             // per ushort word for the 150, 160 and 170 blocks, two per byte for block 200.
             byte[] rBuff150 = new byte[12 + usP150.Length * 4];
@@ -205,7 +205,7 @@ namespace SWL31_UT
             // Runs even after a cancel; on a match the cell is restored from strTempBefore, which
             // stays empty when the cell was first filled above.
             bool bresult = bCheckMultiplMakeID(iColumn);
-            if (bresult == true)
+            if (bresult)
             {
                 MessageBox.Show(ResourcesDat.Instance.GetResource("MESSAGE_92"), m_DialogCommonTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 m_DataGridView[iTab][iColumn, 6].Value = strTempBefore;
@@ -379,7 +379,7 @@ namespace SWL31_UT
             // Each block is turned into a write frame: byte 1 changes to the write command, bytes
             // 6 to 9 carry the payload length as four hex digits, and the frame ends with the end
             // marker and a checksum.
-            if (bFlag == true)
+            if (bFlag)
             {
 
                 rBuff150[1] = 0x57;
@@ -388,10 +388,10 @@ namespace SWL31_UT
                 rBuff150[7] = CommandChars[(iP150Length >> 8) & 0x000F];
                 rBuff150[8] = CommandChars[(iP150Length >> 4) & 0x000F];
                 rBuff150[9] = CommandChars[iP150Length & 0x000F];
-                rBuff150[rBuff150.Length - 2] = 0x03;
+                rBuff150[rBuff150.Length - 2] = ETX;
                 rBuff150[rBuff150.Length - 1] = b_crc_cal(rBuff150.Length, rBuff150);
 
-                if (bFlag == true)
+                if (bFlag)
                 {
                     // Block 150 gets a longer acknowledgement wait than the other two.
                     bFlag = bSendAckRecieve(rBuff150, 500);
@@ -402,10 +402,10 @@ namespace SWL31_UT
                 rBuff160[7] = CommandChars[(iP160Length >> 8) & 0x000F];
                 rBuff160[8] = CommandChars[(iP160Length >> 4) & 0x000F];
                 rBuff160[9] = CommandChars[iP160Length & 0x000F];
-                rBuff160[rBuff160.Length - 2] = 0x03;
+                rBuff160[rBuff160.Length - 2] = ETX;
                 rBuff160[rBuff160.Length - 1] = b_crc_cal(rBuff160.Length, rBuff160);
 
-                if (bFlag == true)
+                if (bFlag)
                 {
                     // Each later block is sent only if the previous one was acknowledged, so a
                     // failure leaves the rest unwritten.
@@ -417,13 +417,13 @@ namespace SWL31_UT
                 rBuff200[7] = CommandChars[(iP200Length >> 8) & 0x000F];
                 rBuff200[8] = CommandChars[(iP200Length >> 4) & 0x000F];
                 rBuff200[9] = CommandChars[iP200Length & 0x000F];
-                rBuff200[rBuff200.Length - 2] = 0x03;
+                rBuff200[rBuff200.Length - 2] = ETX;
                 rBuff200[rBuff200.Length - 1] = b_crc_cal(rBuff200.Length, rBuff200);
-                if (bFlag == true)
+                if (bFlag)
                 {
                     bFlag = bSendAckRecieve(rBuff200, 30);
                 }
-                if (bFlag == true)
+                if (bFlag)
                 {
                     // The write time is recorded, on a 24-hour clock, only after all three blocks
                     // are acknowledged.

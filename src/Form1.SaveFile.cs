@@ -282,7 +282,7 @@ namespace SWL31_UT
 								} // switch(ecount)
 
 								// こどもの数だけループ
-								for (int jMax = 0; jMax < m_iMaxChildNumber; jMax++)
+								for (int iColumn = 0; iColumn < m_iMaxChildNumber; iColumn++)
 								{
 									// The continue skips every other branch, so a combo-box row
 									// never reads the grid or the arrays.
@@ -296,12 +296,12 @@ namespace SWL31_UT
 									{
 
 										// 親の場合
-										if (jMax == 0)
+										if (iColumn == 0)
 										{
 											switch (ecount)
 											{
 												case ENUM_PARAMETER.ENUM_PSTART: sw.Write(strForCsv("Parent")); break;
-												case ENUM_PARAMETER.ENUM_P104: vNullCheckAndWrite(m_DataGridView[iSheet][jMax, m_iRowMaxPreset].Value, sw); break;
+												case ENUM_PARAMETER.ENUM_P104: vNullCheckAndWrite(m_DataGridView[iSheet][iColumn, m_iRowMaxPreset].Value, sw); break;
 
 												case ENUM_PARAMETER.ENUM_P121_Ad12:
 												case ENUM_PARAMETER.ENUM_P121_Ad34:
@@ -471,12 +471,12 @@ namespace SWL31_UT
 												case ENUM_PARAMETER.ENUM_PSTART: 
 													// Child columns are labelled Child1, Child2 and so
 													// on, because column 0 is the parent.
-													sw.Write(strForCsv("Child" + jMax.ToString()));
+													sw.Write(strForCsv("Child" + iColumn.ToString()));
 													break;
-												case ENUM_PARAMETER.ENUM_P104: vNullCheckAndWrite(m_DataGridView[iSheet][jMax, m_iRowMaxPreset].Value, sw); break;
-												case ENUM_PARAMETER.ENUM_P112: vNullCheckAndWrite(m_DataGridView[iSheet][jMax, m_iRowErrorOutput].Value, sw); break;
+												case ENUM_PARAMETER.ENUM_P104: vNullCheckAndWrite(m_DataGridView[iSheet][iColumn, m_iRowMaxPreset].Value, sw); break;
+												case ENUM_PARAMETER.ENUM_P112: vNullCheckAndWrite(m_DataGridView[iSheet][iColumn, m_iRowErrorOutput].Value, sw); break;
 												case ENUM_PARAMETER.ENUM_P113:
-                                                    string pMainte3 = m_DataGridView[iSheet][jMax, m_iRowMainte].Value.ToString();
+                                                    string pMainte3 = m_DataGridView[iSheet][iColumn, m_iRowMainte].Value.ToString();
                                                     // Only an exact match with RELAY_ONLY_STATION is
                                                     // kept. Every other value is written as
                                                     // NORMAL_STATION.
@@ -489,14 +489,14 @@ namespace SWL31_UT
 														vNullCheckAndWrite(ResourcesDat.Instance.GetResource("NORMAL_STATION"), sw);
 													}
 													break;
-												case ENUM_PARAMETER.ENUM_P115: vNullCheckAndWrite(m_DataGridView[iSheet][jMax, m_iRowSendInterval].Value, sw); break;
-												case ENUM_PARAMETER.ENUM_P117: vNullCheckAndWrite(m_DataGridView[iSheet][jMax, m_iRowIODelay].Value, sw); break;												
-												case ENUM_PARAMETER.ENUM_P131: vNullCheckAndWrite(m_strConfigPurseCount[iSheet,jMax], sw); break;
-												case ENUM_PARAMETER.ENUM_P132: vNullCheckAndWrite(m_strCountColumn[iSheet,jMax], sw); break;
-												case ENUM_PARAMETER.ENUM_PL1: vNullCheckAndWrite(m_strInitialValue[iSheet,jMax], sw); break;
-												case ENUM_PARAMETER.ENUM_P132_PL2: vNullCheckAndWrite(m_strCountColumn2[iSheet,jMax], sw); break;
-												case ENUM_PARAMETER.ENUM_PL2: vNullCheckAndWrite(m_strInitialValue2[iSheet,jMax], sw); break;
-												case ENUM_PARAMETER.ENUM_P510: vNullCheckAndWrite(m_strIncreaseNumber[iSheet,jMax], sw); break;
+												case ENUM_PARAMETER.ENUM_P115: vNullCheckAndWrite(m_DataGridView[iSheet][iColumn, m_iRowSendInterval].Value, sw); break;
+												case ENUM_PARAMETER.ENUM_P117: vNullCheckAndWrite(m_DataGridView[iSheet][iColumn, m_iRowIODelay].Value, sw); break;												
+												case ENUM_PARAMETER.ENUM_P131: vNullCheckAndWrite(m_strConfigPurseCount[iSheet,iColumn], sw); break;
+												case ENUM_PARAMETER.ENUM_P132: vNullCheckAndWrite(m_strCountColumn[iSheet,iColumn], sw); break;
+												case ENUM_PARAMETER.ENUM_PL1: vNullCheckAndWrite(m_strInitialValue[iSheet,iColumn], sw); break;
+												case ENUM_PARAMETER.ENUM_P132_PL2: vNullCheckAndWrite(m_strCountColumn2[iSheet,iColumn], sw); break;
+												case ENUM_PARAMETER.ENUM_PL2: vNullCheckAndWrite(m_strInitialValue2[iSheet,iColumn], sw); break;
+												case ENUM_PARAMETER.ENUM_P510: vNullCheckAndWrite(m_strIncreaseNumber[iSheet,iColumn], sw); break;
 												case ENUM_PARAMETER.ENUM_P201_id1:
                                                     string pValue3 = "";
 													// Every child column repeats the parent's site code
@@ -545,43 +545,43 @@ namespace SWL31_UT
 																// count are marked UNREGISTERED in the enable row.
 																// The other rows of the block are still written from
 																// the arrays.
-																int detailNum2 = Convert.ToInt32(m_strIncreaseNumber[iSheet, jMax]);
+																int detailNum2 = Convert.ToInt32(m_strIncreaseNumber[iSheet, iColumn]);
 																if (iSetupNum < detailNum2)
 																{
-																	vNullCheckAndWrite(m_strIncreaseDetail[iSheet, jMax, iSetupNum, 0], sw);
+																	vNullCheckAndWrite(m_strIncreaseDetail[iSheet, iColumn, iSetupNum, 0], sw);
 																}
 																else
 																{
 																	vNullCheckAndWrite(ResourcesDat.Instance.GetResource("UNREGISTERED"), sw);
 																}
 																break;
-															case (int)ENUM_PARAMETER.ENUM_P827_vBank0: vNullCheckAndWrite(m_strIncreaseDetail[iSheet, jMax, iSetupNum, 1], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P828_vCol0: vNullCheckAndWrite(m_strIncreaseDetail[iSheet, jMax, iSetupNum, 2], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P827_vBank0: vNullCheckAndWrite(m_strIncreaseDetail[iSheet, iColumn, iSetupNum, 1], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P828_vCol0: vNullCheckAndWrite(m_strIncreaseDetail[iSheet, iColumn, iSetupNum, 2], sw); break;
 
-															case (int)ENUM_PARAMETER.ENUM_P829_AD10: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 0, 0], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P830_AD20: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 0, 1], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P831_B10: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 0, 2], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P832_E10: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 0, 3], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P829_AD10: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 0, 0], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P830_AD20: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 0, 1], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P831_B10: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 0, 2], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P832_E10: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 0, 3], sw); break;
 
-															case (int)ENUM_PARAMETER.ENUM_P834_AD11: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 1, 0], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P835_AD21: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 1, 1], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P836_B11: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 1, 2], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P837_E11: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 1, 3], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P834_AD11: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 1, 0], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P835_AD21: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 1, 1], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P836_B11: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 1, 2], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P837_E11: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 1, 3], sw); break;
 
-															case (int)ENUM_PARAMETER.ENUM_P839_AD12: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 2, 0], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P840_AD22: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 2, 1], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P841_B12: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 2, 2], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P842_E12: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 2, 3], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P839_AD12: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 2, 0], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P840_AD22: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 2, 1], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P841_B12: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 2, 2], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P842_E12: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 2, 3], sw); break;
 
-															case (int)ENUM_PARAMETER.ENUM_P844_AD13: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 3, 0], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P845_AD23: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 3, 1], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P846_B13: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 3, 2], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P847_E13: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 3, 3], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P844_AD13: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 3, 0], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P845_AD23: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 3, 1], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P846_B13: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 3, 2], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P847_E13: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 3, 3], sw); break;
 
-															case (int)ENUM_PARAMETER.ENUM_P833_DO1: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 0, 4], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P838_DO2: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 1, 4], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P843_DO3: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 2, 4], sw); break;
-															case (int)ENUM_PARAMETER.ENUM_P848_DO4: vNullCheckAndWrite(m_strADSetting[iSheet, jMax, iSetupNum, 3, 4], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P833_DO1: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 0, 4], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P838_DO2: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 1, 4], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P843_DO3: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 2, 4], sw); break;
+															case (int)ENUM_PARAMETER.ENUM_P848_DO4: vNullCheckAndWrite(m_strADSetting[iSheet, iColumn, iSetupNum, 3, 4], sw); break;
 
 															default: 
 																break;
@@ -603,7 +603,7 @@ namespace SWL31_UT
 									{
 										switch (ecount)
 										{
-											case ENUM_PARAMETER.ENUM_P199: sw.Write(strForCsv(m_usP199[iSheet,jMax].ToString())); break;
+											case ENUM_PARAMETER.ENUM_P199: sw.Write(strForCsv(m_usP199[iSheet,iColumn].ToString())); break;
 											case ENUM_PARAMETER.ENUM_SC02_Lv_T:
 											case ENUM_PARAMETER.ENUM_SC02_Lv_n:
 											case ENUM_PARAMETER.ENUM_SC02_Sn_A:
@@ -613,7 +613,7 @@ namespace SWL31_UT
 												// The SC02 arrays are indexed by their distance from
 												// ENUM_SC02_Lv_T, as vStoreToGUI reads them, so these
 												// members must stay consecutive and in order.
-												sw.Write(strForCsv(m_usSC02[iSheet,jMax,(int)ecount - (int)ENUM_PARAMETER.ENUM_SC02_Lv_T].ToString())); 
+												sw.Write(strForCsv(m_usSC02[iSheet,iColumn,(int)ecount - (int)ENUM_PARAMETER.ENUM_SC02_Lv_T].ToString())); 
 												break;
 											default: break;
 										}
@@ -624,7 +624,7 @@ namespace SWL31_UT
 
 
 									// 値はNULLか?
-									if (m_DataGridView[iSheet][jMax, iRowNumber].Value == null)
+									if (m_DataGridView[iSheet][iColumn, iRowNumber].Value == null)
 									{
 										// An empty cell takes the place of a null grid value, so
 										// the column count stays the same.
@@ -635,11 +635,11 @@ namespace SWL31_UT
 										switch (ecount)
 										{
 											case ENUM_PARAMETER.ENUM_P102_id1:
-												if(m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString().Length > 0)
+												if(m_DataGridView[iSheet][iColumn, iRowNumber].Value.ToString().Length > 0)
 												{
 													// The code is split into two halves of up to four characters; a shorter code
 													// fills the first half before the second, so opening the file joins it again.
-													string pTemp = m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString();
+													string pTemp = m_DataGridView[iSheet][iColumn, iRowNumber].Value.ToString();
 													pTemp = pTemp.Substring (0, Math.Min(4, pTemp.Length));
 													sw.Write(strForCsv(pTemp)); break;
 												}
@@ -649,9 +649,9 @@ namespace SWL31_UT
 												}
 												
 											case ENUM_PARAMETER.ENUM_P102_id2:
-												if(m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString().Length > 0)
+												if(m_DataGridView[iSheet][iColumn, iRowNumber].Value.ToString().Length > 0)
 												{
-													string pTemp = m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString();
+													string pTemp = m_DataGridView[iSheet][iColumn, iRowNumber].Value.ToString();
 													pTemp = (pTemp.Length > 4) ? pTemp.Substring (4, Math.Min(4, pTemp.Length - 4)) : "";
 													sw.Write(strForCsv(pTemp)); break;
 												}
@@ -661,7 +661,7 @@ namespace SWL31_UT
 												}
 											
 											case ENUM_PARAMETER.ENUM_PSENSORNAME:
-												string pTemp2 = m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString();
+												string pTemp2 = m_DataGridView[iSheet][iColumn, iRowNumber].Value.ToString();
 												// Commas and double quotes are replaced with their
 												// full-width forms, so a sensor name cannot split
 												// the cell or break the quoting in the CSV.
@@ -669,7 +669,7 @@ namespace SWL31_UT
 												pTemp2 = pTemp2.Replace("\"","”");//サイト名にダブルクォートが入っている場合はこれに置き換え
 												sw.Write(strForCsv(pTemp2));
 												break;
-											default: sw.Write(strForCsv(m_DataGridView[iSheet][jMax, iRowNumber].Value.ToString())); break;
+											default: sw.Write(strForCsv(m_DataGridView[iSheet][iColumn, iRowNumber].Value.ToString())); break;
 										}
 									}
 								}
@@ -686,9 +686,9 @@ namespace SWL31_UT
 
 						sw.Write(strForCsv("SheetName=" + this.tabControl1.TabPages[0].Text));
 						sw.Write(strForCsv("Parent"));
-						for (int jMax = 1; jMax < m_iMaxChildNumber; jMax++)
+						for (int iColumn = 1; iColumn < m_iMaxChildNumber; iColumn++)
 						{
-							sw.Write(strForCsv("Child" + jMax.ToString()));
+							sw.Write(strForCsv("Child" + iColumn.ToString()));
 						}
 
 					}

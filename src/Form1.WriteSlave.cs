@@ -65,11 +65,11 @@ namespace SWL31_UT
             // The value at this offset is kept per tab and column before any field is overwritten,
             // so it records what the unit held.
             m_usP199[iTab, iColumn] = uiConvertToUShort(rBuff150, 22);
-            ushort resistor;
-            // A cell that does not parse as a ushort leaves resistor at 0, and 0 is written at
+            ushort us_BitNumber;
+            // A cell that does not parse as a ushort leaves us_BitNumber at 0, and 0 is written at
             // offset 0.
-            ushort.TryParse(m_DataGridView[iTab][iColumn, 9].Value.ToString(), out resistor);
-            vConvertTobyte(rBuff150, resistor, 0);
+            ushort.TryParse(m_DataGridView[iTab][iColumn, 9].Value.ToString(), out us_BitNumber);
+            vConvertTobyte(rBuff150, us_BitNumber, 0);
             ushort ui_GroupNo;
             // Group numbers above 15 are skipped and leave the unit's current value in place.
             if ((ushort.TryParse(m_ComboBoxGroupNumber[iTab].Text, out ui_GroupNo)) && (ui_GroupNo <= 15))
@@ -107,12 +107,12 @@ namespace SWL31_UT
                     vConvertTobyte(rBuff150, 4, 14);
                     break;
             }
-            ushort us_GroupNo;
+            ushort us_MaxRelay;
             // Only relay counts 0 to 3 are written; other text keeps the unit's value.
-            if ((ushort.TryParse(m_ComboBoxMaxRelay[iTab].Text, out us_GroupNo))     // 中継台数
-                && (0 <= us_GroupNo) && (us_GroupNo <= 3))
+            if ((ushort.TryParse(m_ComboBoxMaxRelay[iTab].Text, out us_MaxRelay))     // 中継台数
+                && (0 <= us_MaxRelay) && (us_MaxRelay <= 3))
             {
-                vConvertTobyte(rBuff150, us_GroupNo, 15);
+                vConvertTobyte(rBuff150, us_MaxRelay, 15);
             }
 
             // Each error-data label maps to a code 0 to 3 at offset 16; an unmatched label leaves
@@ -133,13 +133,13 @@ namespace SWL31_UT
             {
                 vConvertTobyte(rBuff150, 3, 16);
             }
-            double d_GroupNo;
+            double d_ErrorTimeout;
             // The timeout is stored in tenths of a second, so 2.5 s becomes 25; values whose
             // scaled result exceeds 9999 are not written.
-            if (double.TryParse(m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value.ToString(), out d_GroupNo))
+            if (double.TryParse(m_DataGridView[iTab][iColumn, m_iRowErrorTimeout].Value.ToString(), out d_ErrorTimeout))
             {                // エラー監視タイムアウト時間（Sec）
-                d_GroupNo *= 10;
-                ushort us_ErrorTimeout = (ushort)d_GroupNo;
+                d_ErrorTimeout *= 10;
+                ushort us_ErrorTimeout = (ushort)d_ErrorTimeout;
                 if (us_ErrorTimeout <= 9999)
                 {
                     vConvertTobyte(rBuff150, us_ErrorTimeout, 17);

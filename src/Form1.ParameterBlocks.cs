@@ -12,9 +12,9 @@ namespace SWL31_UT
             // Builds the P200 block for the current tab: 64 stations with 15 words each, for 960
             // words in use. Station i starts at word i * 15 and reads grid row i + 1. For example,
             // station 2 uses words 30 to 44 and row 3.
-            ushort[] usData = new ushort[0x7be];
+            ushort[] usData = new ushort[1982];
             int selectedIndex = this.tabControl1.SelectedIndex;
-            for (int i = 0; i < 0x40; i++)
+            for (int i = 0; i < 64; i++)
             {
                 // The station whose number equals the frequency-group value gets words 0, 3, 4 and
                 // 5 set to zero. Its grid cells for columns 8 to 10 are not read.
@@ -72,10 +72,10 @@ namespace SWL31_UT
                     ushort[] usParts = new ushort[] { 0, 0, 0, 0 };
                     try
                     {
-                        usParts[0] = Convert.ToUInt16(strHex.Substring(0, 4), 0x10);
-                        usParts[1] = Convert.ToUInt16(strHex.Substring(4, 4), 0x10);
-                        usParts[2] = Convert.ToUInt16(strHex.Substring(8, 4), 0x10);
-                        usParts[3] = Convert.ToUInt16(strHex.Substring(12, 4), 0x10);
+                        usParts[0] = Convert.ToUInt16(strHex.Substring(0, 4), 16);
+                        usParts[1] = Convert.ToUInt16(strHex.Substring(4, 4), 16);
+                        usParts[2] = Convert.ToUInt16(strHex.Substring(8, 4), 16);
+                        usParts[3] = Convert.ToUInt16(strHex.Substring(12, 4), 16);
                         usData[(i * 15) + 1] = usParts[0];
                         usData[(i * 15) + 2] = usParts[1];
                         usData[(i * 15) + 13] = usParts[2];
@@ -94,8 +94,8 @@ namespace SWL31_UT
             // Builds the P400 block for the current tab. Every field is parsed on its own, and a
             // field that fails to parse is silently left at 0. Port, network, PC, request I/O and
             // request unit numbers are read as hex, and the timers are read as decimal.
-            // Its words run up to 0x1c, the system region output number.
-            ushort[] usData = new ushort[0x1d];
+            // Its words run up to 28, the system region output number.
+            ushort[] usData = new ushort[29];
             int selectedIndex = this.tabControl1.SelectedIndex;
             for (int i = 0; i < 4; i++)
             {
@@ -109,7 +109,7 @@ namespace SWL31_UT
             }
             try
             {
-                ushort usPort = Convert.ToUInt16(this.m_strPartnerPortNumber[selectedIndex], 0x10);
+                ushort usPort = Convert.ToUInt16(this.m_strPartnerPortNumber[selectedIndex], 16);
                 usData[4] = usPort;
             }
             catch
@@ -117,7 +117,7 @@ namespace SWL31_UT
             }
             try
             {
-                ushort usNetwork = Convert.ToUInt16(this.m_strNetworkNumber[selectedIndex], 0x10);
+                ushort usNetwork = Convert.ToUInt16(this.m_strNetworkNumber[selectedIndex], 16);
                 usData[7] = usNetwork;
             }
             catch
@@ -125,7 +125,7 @@ namespace SWL31_UT
             }
             try
             {
-                ushort usPC = Convert.ToUInt16(this.m_strPCNumber[selectedIndex], 0x10);
+                ushort usPC = Convert.ToUInt16(this.m_strPCNumber[selectedIndex], 16);
                 usData[8] = usPC;
             }
             catch
@@ -133,7 +133,7 @@ namespace SWL31_UT
             }
             try
             {
-                ushort usRequestIO = Convert.ToUInt16(this.m_strRequestIONumber[selectedIndex], 0x10);
+                ushort usRequestIO = Convert.ToUInt16(this.m_strRequestIONumber[selectedIndex], 16);
                 usData[9] = usRequestIO;
             }
             catch
@@ -141,7 +141,7 @@ namespace SWL31_UT
             }
             try
             {
-                ushort usRequestUnit = Convert.ToUInt16(this.m_strRequestUnitNumber[selectedIndex], 0x10);
+                ushort usRequestUnit = Convert.ToUInt16(this.m_strRequestUnitNumber[selectedIndex], 16);
                 usData[10] = usRequestUnit;
             }
             catch
@@ -158,7 +158,7 @@ namespace SWL31_UT
             try
             {
                 ushort usTimeOut = Convert.ToUInt16(this.m_strEthernetTimeOut[selectedIndex], 10);
-                usData[0x15] = usTimeOut;
+                usData[21] = usTimeOut;
             }
             catch
             {
@@ -169,7 +169,7 @@ namespace SWL31_UT
             try
             {
                 usProtocol = Convert.ToUInt16(this.m_strProtocol[selectedIndex], 10);
-                usData[0x16] = usProtocol;
+                usData[22] = usProtocol;
             }
             catch
             {
@@ -178,7 +178,7 @@ namespace SWL31_UT
             // gives 2, "D" gives 10, and anything else gives 0. With protocol 2, the device
             // numbers are always read as hex. With any other protocol, "L" and "D" numbers are
             // read as decimal, and other kinds are still read as hex. For example, the text "100"
-            // becomes 0x100 (256) in the first case and 100 in the second.
+            // becomes 256 in the first case and 100 in the second.
             if (2 == usProtocol)
             {
                 string strKind = this.m_strBitInputKind[selectedIndex];
@@ -187,7 +187,7 @@ namespace SWL31_UT
                     usData[12] = 2;
                     try
                     {
-                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 0x10);
+                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 16);
                         usData[13] = usInputNo;
                     }
                     catch
@@ -199,7 +199,7 @@ namespace SWL31_UT
                     usData[12] = 10;
                     try
                     {
-                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 0x10);
+                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 16);
                         usData[13] = usInputNo;
                     }
                     catch
@@ -211,7 +211,7 @@ namespace SWL31_UT
                     usData[12] = 0;
                     try
                     {
-                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 0x10);
+                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 16);
                         usData[13] = usInputNo;
                     }
                     catch
@@ -224,7 +224,7 @@ namespace SWL31_UT
                     usData[14] = 2;
                     try
                     {
-                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 0x10);
+                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 16);
                         usData[15] = usOutputNo;
                     }
                     catch
@@ -236,7 +236,7 @@ namespace SWL31_UT
                     usData[14] = 10;
                     try
                     {
-                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 0x10);
+                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 16);
                         usData[15] = usOutputNo;
                     }
                     catch
@@ -248,7 +248,7 @@ namespace SWL31_UT
                     usData[14] = 0;
                     try
                     {
-                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 0x10);
+                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 16);
                         usData[15] = usOutputNo;
                     }
                     catch
@@ -288,7 +288,7 @@ namespace SWL31_UT
                     usData[12] = 0;
                     try
                     {
-                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 0x10);
+                        ushort usInputNo = Convert.ToUInt16(this.m_strBitInputNo[selectedIndex], 16);
                         usData[13] = usInputNo;
                     }
                     catch
@@ -325,7 +325,7 @@ namespace SWL31_UT
                     usData[14] = 0;
                     try
                     {
-                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 0x10);
+                        ushort usOutputNo = Convert.ToUInt16(this.m_strBitOutputNo[selectedIndex], 16);
                         usData[15] = usOutputNo;
                     }
                     catch
@@ -336,7 +336,7 @@ namespace SWL31_UT
             try
             {
                 ushort usWordInput = Convert.ToUInt16(this.m_strWordInputNo[selectedIndex], 10);
-                usData[0x11] = usWordInput;
+                usData[17] = usWordInput;
             }
             catch
             {
@@ -344,7 +344,7 @@ namespace SWL31_UT
             try
             {
                 ushort usWordOutput = Convert.ToUInt16(this.m_strWordOutputNo[selectedIndex], 10);
-                usData[0x13] = usWordOutput;
+                usData[19] = usWordOutput;
             }
             catch
             {
@@ -352,7 +352,7 @@ namespace SWL31_UT
             try
             {
                 ushort usRouteOutput = Convert.ToUInt16(this.m_strRouteOutputNo[selectedIndex], 10);
-                usData[0x18] = usRouteOutput;
+                usData[24] = usRouteOutput;
             }
             catch
             {
@@ -360,7 +360,7 @@ namespace SWL31_UT
             try
             {
                 ushort usSystemOutput = Convert.ToUInt16(this.m_strSystemRegionOutputNo[selectedIndex], 10);
-                usData[0x1c] = usSystemOutput;
+                usData[28] = usSystemOutput;
             }
             catch
             {
@@ -368,7 +368,7 @@ namespace SWL31_UT
             try
             {
                 ushort usSystemInput = Convert.ToUInt16(this.m_strSystemRegionInputNo[selectedIndex], 10);
-                usData[0x1a] = usSystemInput;
+                usData[26] = usSystemInput;
             }
             catch
             {
@@ -378,12 +378,12 @@ namespace SWL31_UT
 
         private ushort[] usGetUtilityP500(int iColumn)
         {
-            // Builds the P500 block for one column: 8 units with 19 (0x13) words each, which fills
-            // words 0 to 151. Word 152 (0x98) holds the number of units counted. Each unit uses
+            // Builds the P500 block for one column: 8 units with 19 words each, which fills
+            // words 0 to 151. Word 152 holds the number of units counted. Each unit uses
             // word 0 for its kind, word 1 for the reserved flag and word 2 for the hold mode, then
             // 4 channels of 4 words each starting at offset 3. For example, unit 1, channel 2
             // starts at word 19 + 3 + 8 = 30.
-            ushort[] usData = new ushort[0x99];
+            ushort[] usData = new ushort[153];
             int selectedIndex = this.tabControl1.SelectedIndex;
             // A null setting converts to 0. If this value is outside 0 to 7, no unit is skipped
             // and usCount ends at 8.
@@ -395,105 +395,105 @@ namespace SWL31_UT
                 // count, and the AD4 point unit gets kind 11 while every other unit gets kind 1.
                 if (i == iIncreaseNumber)
                 {
-                    usData[i * 0x13] = 0;
+                    usData[i * 19] = 0;
                 }
                 else
                 {
                     usCount++;
                     if (this.m_strIncreaseDetail[selectedIndex, iColumn, i, 0] == ResourcesDat.Instance.GetResource("AD4_POINT_UNIT"))
                     {
-                        usData[i * 0x13] = 11;
+                        usData[i * 19] = 11;
                     }
                     else
                     {
-                        usData[i * 0x13] = 1;
+                        usData[i * 19] = 1;
                     }
                 }
                 if (this.m_strIncreaseDetail[selectedIndex, iColumn, i, 1] == ResourcesDat.Instance.GetResource("RESERVED_STATION"))
                 {
-                    usData[(i * 0x13) + 1] = 1;
+                    usData[(i * 19) + 1] = 1;
                 }
                 else
                 {
-                    usData[(i * 0x13) + 1] = 0;
+                    usData[(i * 19) + 1] = 0;
                 }
                 if (this.m_strIncreaseDetail[selectedIndex, iColumn, i, 2] == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
                 {
-                    usData[(i * 0x13) + 2] = 0;
+                    usData[(i * 19) + 2] = 0;
                 }
                 else if (this.m_strIncreaseDetail[selectedIndex, iColumn, i, 2] == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE"))
                 {
-                    usData[(i * 0x13) + 2] = 1;
+                    usData[(i * 19) + 2] = 1;
                 }
                 else
                 {
                     // Any text other than the clear or hold resource, including null, maps to 2.
-                    usData[(i * 0x13) + 2] = 2;
+                    usData[(i * 19) + 2] = 2;
                 }
                 for (int j = 0; j < 4; j++)
                 {
                     string strEnable = this.m_strADSetting[selectedIndex, iColumn, i, j, 0];
                     if ((strEnable != null) && (strEnable == "ON"))
                     {
-                        usData[(i * 0x13) + 3 + (j * 4)] = 1;
+                        usData[(i * 19) + 3 + (j * 4)] = 1;
                     }
                     else
                     {
-                        usData[(i * 0x13) + 3 + (j * 4)] = 0;
+                        usData[(i * 19) + 3 + (j * 4)] = 0;
                     }
                     // The range labels are compared literally. Any unmatched label, including
                     // null, maps to 0.
                     if (this.m_strADSetting[selectedIndex, iColumn, i, j, 1] == "0-5V")
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 1] = 1;
+                        usData[((i * 19) + 3 + (j * 4)) + 1] = 1;
                     }
                     else if (this.m_strADSetting[selectedIndex, iColumn, i, j, 1] == "1-5V")
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 1] = 2;
+                        usData[((i * 19) + 3 + (j * 4)) + 1] = 2;
                     }
                     else if (this.m_strADSetting[selectedIndex, iColumn, i, j, 1] == "0-20mA")
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 1] = 3;
+                        usData[((i * 19) + 3 + (j * 4)) + 1] = 3;
                     }
                     else if (this.m_strADSetting[selectedIndex, iColumn, i, j, 1] == "4-20mA")
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 1] = 4;
+                        usData[((i * 19) + 3 + (j * 4)) + 1] = 4;
                     }
                     else if (this.m_strADSetting[selectedIndex, iColumn, i, j, 1] == ResourcesDat.Instance.GetResource("USER_RANGE1"))
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 1] = 5;
+                        usData[((i * 19) + 3 + (j * 4)) + 1] = 5;
                     }
                     else if (this.m_strADSetting[selectedIndex, iColumn, i, j, 1] == ResourcesDat.Instance.GetResource("USER_RANGE2"))
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 1] = 6;
+                        usData[((i * 19) + 3 + (j * 4)) + 1] = 6;
                     }
                     else
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 1] = 0;
+                        usData[((i * 19) + 3 + (j * 4)) + 1] = 0;
                     }
                     if (this.m_strADSetting[selectedIndex, iColumn, i, j, 2] == ResourcesDat.Instance.GetResource("NUMBER_OF_TIMES_AVERAGE"))
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 2] = 1;
+                        usData[((i * 19) + 3 + (j * 4)) + 2] = 1;
                     }
                     else if (this.m_strADSetting[selectedIndex, iColumn, i, j, 2] == ResourcesDat.Instance.GetResource("TIME_AVERAGE"))
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 2] = 2;
+                        usData[((i * 19) + 3 + (j * 4)) + 2] = 2;
                     }
                     else if (this.m_strADSetting[selectedIndex, iColumn, i, j, 2] == ResourcesDat.Instance.GetResource("MOVING_AVERAGE"))
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 2] = 3;
+                        usData[((i * 19) + 3 + (j * 4)) + 2] = 3;
                     }
                     else
                     {
-                        usData[((i * 0x13) + 3 + (j * 4)) + 2] = 0;
+                        usData[((i * 19) + 3 + (j * 4)) + 2] = 0;
                     }
                     // A null average value converts to 0. Non-numeric or out-of-range text throws
                     // here, and this method does not catch it.
                     ushort usAverageValue = Convert.ToUInt16(this.m_strADSetting[selectedIndex, iColumn, i, j, 3]);
-                    usData[((i * 0x13) + 3 + (j * 4)) + 3] = usAverageValue;
+                    usData[((i * 19) + 3 + (j * 4)) + 3] = usAverageValue;
                 }
             }
-            usData[0x98] = usCount;
+            usData[152] = usCount;
             return usData;
         }
 
@@ -502,18 +502,18 @@ namespace SWL31_UT
             // Only bytes 0 to 7 of the 256-byte block are filled, and the rest stay 0. Each
             // initial value is stored little-endian: 0x12345678 becomes 78 56 34 12. A null
             // setting converts to 0, and non-numeric text throws.
-            byte[] bData = new byte[0x100];
+            byte[] bData = new byte[256];
             int selectedIndex = this.tabControl1.SelectedIndex;
             uint uiValue = Convert.ToUInt32(this.m_strInitialValue[selectedIndex, iColumn]);
             bData[0] = (byte) (uiValue & 0xff);
             bData[1] = (byte) ((uiValue >> 8) & 0xff);
-            bData[2] = (byte) ((uiValue >> 0x10) & 0xff);
-            bData[3] = (byte) ((uiValue >> 0x18) & 0xff);
+            bData[2] = (byte) ((uiValue >> 16) & 0xff);
+            bData[3] = (byte) ((uiValue >> 24) & 0xff);
             uiValue = Convert.ToUInt32(this.m_strInitialValue2[selectedIndex, iColumn]);
             bData[4] = (byte) (uiValue & 0xff);
             bData[5] = (byte) ((uiValue >> 8) & 0xff);
-            bData[6] = (byte) ((uiValue >> 0x10) & 0xff);
-            bData[7] = (byte) ((uiValue >> 0x18) & 0xff);
+            bData[6] = (byte) ((uiValue >> 16) & 0xff);
+            bData[7] = (byte) ((uiValue >> 24) & 0xff);
             return bData;
         }
 
@@ -522,7 +522,7 @@ namespace SWL31_UT
             // Builds the 28-word P100 block for one child row of the grid. The cells for columns 6
             // and 8 to 14 must not be null. Apart from the cell in column 6, any null cell throws
             // a NullReferenceException that is not caught here.
-            ushort[] usData = new ushort[0x1c];
+            ushort[] usData = new ushort[28];
             int selectedIndex = this.tabControl1.SelectedIndex;
             for (int i = 0; i < usData.Length; i++)
             {
@@ -533,7 +533,7 @@ namespace SWL31_UT
             usData[7] = (ushort) this.m_ComboBoxMode[selectedIndex].SelectedIndex;
             // When no frequency is selected, SelectedIndex is -1, so the stored value is 0.
             usData[10] = (ushort) (this.m_ComboBoxUsedFreq[selectedIndex, 0].SelectedIndex + 1);
-            usData[0x16] = this.m_usP199[selectedIndex, iChild];
+            usData[22] = this.m_usP199[selectedIndex, iChild];
             // The power label must match one of these strings exactly. An unmatched label leaves
             // word 14 at 0, the same code as 0.6mW.
             switch (this.m_DataGridView[selectedIndex][iChild, 11].Value.ToString())
@@ -563,26 +563,26 @@ namespace SWL31_UT
             // and 19 below behave the same way when their labels are unmatched.
             if (this.m_DataGridView[selectedIndex][iChild, 12].Value.ToString() == ResourcesDat.Instance.GetResource("CLEAR_STRING_HALF_SIZE"))
             {
-                usData[0x10] = 0;
+                usData[16] = 0;
             }
             else if (this.m_DataGridView[selectedIndex][iChild, 12].Value.ToString() == ResourcesDat.Instance.GetResource("HOLD_STRING_HALF_SIZE"))
             {
-                usData[0x10] = 1;
+                usData[16] = 1;
             }
             else if (this.m_DataGridView[selectedIndex][iChild, 12].Value.ToString() == ResourcesDat.Instance.GetResource("BIT_CLEAR_WORD_HOLD"))
             {
-                usData[0x10] = 2;
+                usData[16] = 2;
             }
             else if (this.m_DataGridView[selectedIndex][iChild, 12].Value.ToString() == ResourcesDat.Instance.GetResource("WORD_CLEAR_BIT_HOLD"))
             {
-                usData[0x10] = 3;
+                usData[16] = 3;
             }
             double result = 0.0;
             // The value is stored in tenths and truncated. For example, "1.5" gives 15 and "1.57"
             // gives 15.
             if (double.TryParse(this.m_DataGridView[selectedIndex][iChild, 14].Value.ToString(), out result))
             {
-                usData[0x11] = (ushort) (result * 10.0);
+                usData[17] = (ushort) (result * 10.0);
             }
             // A failure on the column 6 cell is swallowed, which leaves word 5 at 0.
             try
@@ -594,23 +594,23 @@ namespace SWL31_UT
             }
             if (this.m_DataGridView[selectedIndex][iChild, 13].Value.ToString() == ResourcesDat.Instance.GetResource("LIVE_SIGNAL"))
             {
-                usData[0x12] = 0;
+                usData[18] = 0;
             }
             else if (this.m_DataGridView[selectedIndex][iChild, 13].Value.ToString() == ResourcesDat.Instance.GetResource("A_CONTACT"))
             {
-                usData[0x12] = 1;
+                usData[18] = 1;
             }
             else if (this.m_DataGridView[selectedIndex][iChild, 13].Value.ToString() == ResourcesDat.Instance.GetResource("B_CONTACT"))
             {
-                usData[0x12] = 2;
+                usData[18] = 2;
             }
             if (this.m_DataGridView[selectedIndex][iChild, 8].Value.ToString() == ResourcesDat.Instance.GetResource("NORMAL_STATION"))
             {
-                usData[0x13] = 0;
+                usData[19] = 0;
             }
             else if (this.m_DataGridView[selectedIndex][iChild, 8].Value.ToString() == ResourcesDat.Instance.GetResource("RELAY_STATION"))
             {
-                usData[0x13] = 1;
+                usData[19] = 1;
             }
             // Only "1" and "2" are recognised. Any other text, including null, gives 0.
             switch (this.m_strConfigPurseCount[selectedIndex, iChild])
@@ -628,8 +628,8 @@ namespace SWL31_UT
                     break;
             }
             // A null count converts to 0. Non-numeric text throws here.
-            usData[0x15] = Convert.ToUInt16(this.m_strCountColumn[selectedIndex, iChild]);
-            usData[0x17] = Convert.ToUInt16(this.m_strCountColumn2[selectedIndex, iChild]);
+            usData[21] = Convert.ToUInt16(this.m_strCountColumn[selectedIndex, iChild]);
+            usData[23] = Convert.ToUInt16(this.m_strCountColumn2[selectedIndex, iChild]);
             return usData;
         }
 

@@ -656,11 +656,11 @@ namespace SWL31_UT
                 // below hooks it again.
                 ((DataGridViewComboBoxEditingControl)e.Control).SelectedIndexChanged -= new EventHandler(dataGridViewComboBox_SelectedIndexChanged);
                 DataGridView source = sender as DataGridView;
-                // Both row 21 and the relay row hook the same handler, which writes the make ID
-                // for reserved stations.
+                // Both the child type row and the relay row hook the same handler, which writes the
+                // make ID for reserved stations.
                 switch (source.CurrentCell.RowIndex)
                 {
-                    case 21:
+                    case m_iRowChildType:
                         {
                             m_dgv = source;
                             dataGridViewComboBox = (DataGridViewComboBoxEditingControl)e.Control;

@@ -76,10 +76,10 @@ namespace SWL31_UT
             // Each reply buffer holds a 12-byte frame overhead plus four bytes per data word. That
             // is 12+128=140 bytes for the 32-word block, 12+5948=5960 for the 1487-word block and
             // 12+92=104 for the 23-word block.
-            byte[] bReceiveP10 = new byte[(12 + (usP10Data.Length * 4))];
-            byte[] bReceiveP20 = new byte[(12 + (usP20Data.Length * 4))];
-            byte[] bReceiveP40 = new byte[(12 + (usP40Data.Length * 4))];
-            byte[] bReceiveSC = new byte[(12 + (usSCData.Length * 4))];
+            byte[] bReceiveP10 = new byte[12 + usP10Data.Length * 4];
+            byte[] bReceiveP20 = new byte[12 + usP20Data.Length * 4];
+            byte[] bReceiveP40 = new byte[12 + usP40Data.Length * 4];
+            byte[] bReceiveSC = new byte[12 + usSCData.Length * 4];
             // ASCII hex digits '0'..'9', 'A'..'F', used to write a frame's data size as four
             // uppercase hex characters.
             byte[] CommandChars = new byte[] {

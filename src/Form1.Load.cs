@@ -639,7 +639,7 @@ namespace SWL31_UT
                 // after position 0; a match at position 0 is skipped. Later matches override
                 // earlier ones, so the last matching device decides. This scan runs again for
                 // every group.
-                List<string> UART_PORT = UtilFunction.GetDeviceNames2();
+                List<string> UART_PORT = UtilFunction.GetDeviceNames();
                 for (int i3 = 0; i3 < m_ComboBoxPort.Length; i3++)
                 {
                     foreach (string strDeviceName in UART_PORT)

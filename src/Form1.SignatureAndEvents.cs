@@ -309,7 +309,7 @@ namespace SWL31_UT
                 strCOM = System.IO.Ports.SerialPort.GetPortNames();
                 Array.Sort(strCOM);
 
-                List<string> strDevs = UtilFunction.GetDeviceNames2();
+                List<string> strDevs = UtilFunction.GetDeviceNames();
                 //更新　コンボボックス
                 //変更なければ選択位置維持
 

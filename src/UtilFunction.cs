@@ -25,7 +25,7 @@ namespace SWL31_UT
         /// Names of the Plug and Play devices that name a COM port, for example
         /// "USB Serial Port (COM3)". The list is empty where the system offers no WMI.
         /// </summary>
-        public static List<string> GetDeviceNames2()
+        public static List<string> GetDeviceNames()
         {
             List<string> lstNames = new List<string>();
             try
